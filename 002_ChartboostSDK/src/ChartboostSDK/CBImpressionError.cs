@@ -1,0 +1,19 @@
+namespace ChartboostSDK
+{
+	/// <summary>
+	/// The numbers are the SDK's own codes and must not be renumbered. Value 7 is not defined.
+	/// </summary>
+	public enum CBImpressionError : int
+	{
+		Internal = 0,
+		InternetUnavailable = 1,
+		TooManyConnections = 2,
+		WrongOrientation = 3,
+		FirstSessionInterstitialsDisabled = 4,
+		NetworkFailure = 5,
+		NoAdFound = 6,
+		ImpressionAlreadyVisible = 8,
+		NoHostActivity = 9,
+		UserCancellation = 10,
+	}
+}
