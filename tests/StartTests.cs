@@ -81,6 +81,14 @@ public class StartTests
     }
 
     [Fact]
+    public void TotalsBetween1400And1600SpawnBubbles()
+    {
+        Session game = new Session(1, ("totalPoints", 1500));
+        game.Wait(60);
+        Assert.Contains(Engine.Objects, o => o.name.EndsWith("Bubble(Clone)"));
+    }
+
+    [Fact]
     public void PlayOpensOneLevelSelectAndBackReturnsTheCamera()
     {
         Session game = new Session(1);
@@ -96,10 +104,11 @@ public class StartTests
     [Fact]
     public void LevelSelectShowsTheRecordsAndStartsTheLevel()
     {
-        Session game = new Session(1, ("easyHS", 4709), ("normalHS", 42));
+        Session game = new Session(1, ("easyHS", 4709), ("normalHS", 42), ("easyBT", 235));
         game.Do("wait 1", "tap Play Trigger", "wait 20");
         Assert.Equal(new[] { "digit 4", "digit 7", "digit 0", "digit 9" }, Enumerable.Range(1, 4).Select(i => Session.Shown(Session.Find("Easy Score " + i))));
         Assert.Equal(new[] { null, null, "digit 4", "digit 2" }, Enumerable.Range(1, 4).Select(i => Session.Shown(Session.Find("Normal Score " + i))));
+        Assert.Equal(new[] { "digit 0", "digit 2", "digit 3", "digit 5" }, Enumerable.Range(1, 4).Select(i => Session.Shown(Session.Find("Easy Time " + i))));
 
         game.Do("tap Hard Trigger", "wait 1");
         Assert.Equal(2, Application.loadedLevel);

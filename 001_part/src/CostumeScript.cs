@@ -1024,12 +1024,10 @@ public class CostumeScript : MonoBehaviour
 						PlayerPrefs.SetInt ("totalPoints", PlayerPrefs.GetInt ("totalPoints") - 60);
 					} else if (PlayerPrefs.GetInt ("zombieHead") == 1)
 						PlayerPrefs.SetInt ("zombieHead", 2);
-				// This branch checks for 60 points but deducts 200, so the two numbers are not the
-				// same here.
 				if (StaticVars.stage == 11)
 					if (PlayerPrefs.GetInt ("hazmatHead") == 0 && PlayerPrefs.GetInt ("totalPoints") >= 60) {
 						PlayerPrefs.SetInt ("hazmatHead", 2);
-						PlayerPrefs.SetInt ("totalPoints", PlayerPrefs.GetInt ("totalPoints") - 200);
+						PlayerPrefs.SetInt ("totalPoints", PlayerPrefs.GetInt ("totalPoints") - 60);
 					} else if (PlayerPrefs.GetInt ("hazmatHead") == 1)
 						PlayerPrefs.SetInt ("hazmatHead", 2);
 				if (StaticVars.stage == 12)

@@ -51,8 +51,7 @@ public class HomeScript : MonoBehaviour
 
         // Bubble bands. Each band is a range of the stored total with a chance per frame to fire,
         // and the chance grows from 3% up to 40% as the total rises. A total of 0 matches no band.
-        // Totals from 1401 to 1600 also match no band, so no bubbles spawn there. Because the
-        // chance is checked per frame, the real spawn rate also depends on frame rate.
+        // Because the chance is checked per frame, the real spawn rate also depends on frame rate.
         if (PlayerPrefs.GetInt("totalPoints") > 0 && PlayerPrefs.GetInt("totalPoints") <= 80 && Random.Range(0, 1f) > 0.97f)
         {
             // About 1 in 1000 spawns uses bubbles[1] instead of bubbles[0], at a fixed lower
@@ -200,7 +199,7 @@ public class HomeScript : MonoBehaviour
                 Instantiate(bubbles[1], new Vector3(Random.Range(-5f, -7f), -2, 11), Quaternion.identity);
         }
 
-        if (PlayerPrefs.GetInt("totalPoints") > 1600 && Random.Range(0, 1f) > 0.6f)
+        if (PlayerPrefs.GetInt("totalPoints") > 1400 && Random.Range(0, 1f) > 0.6f)
         {
             if (Random.Range(0, 1f) > 0.001f)
                 Instantiate(bubbles[0], new Vector3(Random.Range(5f, 7f), -1, Random.Range(14, 15)), Quaternion.identity);

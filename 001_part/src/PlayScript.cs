@@ -254,17 +254,16 @@ public class PlayScript : MonoBehaviour
             position.x = this.buttons[4].transform.position.x;
             this.buttons[0x19].transform.position = position;
         }
-        // Times always show all four digits, leading zeros included, and are never re-centred. For
-        // easy the ones digit goes to slot 26 and the thousands to 29. The other levels fill their
-        // slots in the reverse order.
+        // Times always show all four digits, leading zeros included, and are never re-centred. Each
+        // level's ones digit goes to the last of its four slots and the thousands to the first.
         this.t1 = PlayerPrefs.GetInt("easyBT") - Mathf.FloorToInt(PlayerPrefs.GetInt("easyBT") / 10) * 10;
         this.t2 = (PlayerPrefs.GetInt("easyBT") - Mathf.FloorToInt(PlayerPrefs.GetInt("easyBT") / 100) * 100 - this.t1) / 10;
         this.t3 = (PlayerPrefs.GetInt("easyBT") - Mathf.FloorToInt(PlayerPrefs.GetInt("easyBT") / 1000) * 1000 - this.t1 - this.t2) / 100;
         this.t4 = (PlayerPrefs.GetInt("easyBT") - Mathf.FloorToInt(PlayerPrefs.GetInt("easyBT") / 10000) * 10000 - this.t1 - this.t2 - this.t3) / 1000;
-        ((SpriteRenderer) this.buttons[0x1a].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.t1];
-        ((SpriteRenderer) this.buttons[0x1b].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.t2];
-        ((SpriteRenderer) this.buttons[0x1c].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.t3];
-        ((SpriteRenderer) this.buttons[0x1d].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.t4];
+        ((SpriteRenderer) this.buttons[0x1d].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.t1];
+        ((SpriteRenderer) this.buttons[0x1c].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.t2];
+        ((SpriteRenderer) this.buttons[0x1b].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.t3];
+        ((SpriteRenderer) this.buttons[0x1a].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.t4];
         this.t5 = PlayerPrefs.GetInt("normalBT") - Mathf.FloorToInt(PlayerPrefs.GetInt("normalBT") / 10) * 10;
         this.t6 = (PlayerPrefs.GetInt("normalBT") - Mathf.FloorToInt(PlayerPrefs.GetInt("normalBT") / 100) * 100 - this.t5) / 10;
         this.t7 = (PlayerPrefs.GetInt("normalBT") - Mathf.FloorToInt(PlayerPrefs.GetInt("normalBT") / 1000) * 1000 - this.t5 - this.t6) / 100;
