@@ -37,7 +37,7 @@ public static class Scenes
         particles.AddComponent<ParticleSystem>();
         HomeScript home = Make("Home", 0, 0).AddComponent<HomeScript>();
         home.bubbles = new[] { Bubble("Fake Bubble"), Bubble("Big Bubble") };
-        GameObject play = Sprite("Play", "play", 0, -0.8f);
+        GameObject play = Sprite("Play", "play", 0, -2.1f);
         GameObject upgrades = Sprite("Upgrades", "upgrades", -6.5f, -3.9f);
         GameObject costumes = Sprite("Costumes", "costumes", 3.1f, -3.9f);
         home.buttons = new[] { play, upgrades, costumes, particles }
@@ -51,7 +51,7 @@ public static class Scenes
         Trigger("Play Trigger", play, 0.27f, 0.20f);
         Trigger("Upgrades Trigger", upgrades, 0, 0);
         Trigger("Costumes Trigger", costumes, 0.55f, 0);
-        Trigger("Twitter Trigger", Sprite("Twitter", "twitter", -8, -1.3f), 0, 0.19f);
+        Trigger("Twitter Trigger", Sprite("Twitter", "twitter", -7.6f, -2.1f), 0, 0.19f);
     }
 
     static GameObject Bubble(string name)
@@ -79,7 +79,7 @@ public static class Scenes
             }
         }
         for (int i = 5; i < 10; i++)
-            buttons[i] = Sprite("Play Item " + (i - 4), "play item", (i - 7) * 2, -6.2f, menu.transform);
+            buttons[i] = Sprite("Play Item " + (i - 4), "play item", (i - 7) * 2, -5.4f, menu.transform);
         PlayScript script = menu.AddComponent<PlayScript>();
         script.buttons = buttons;
         script.sprs = Art("digit", 10);
@@ -95,7 +95,7 @@ public static class Scenes
         for (int i = 0; i < 6; i++)
         {
             float x = GridX(i % 4);
-            float y = i < 4 ? -7.7f : -10.7f;
+            float y = i < 4 ? -6.7f : -9.7f;
             buttons[i + 1] = Sprite(stats[i], "upgrade button", x, y, menu.transform);
             Trigger(stats[i] + " Trigger", buttons[i + 1], i % 4 * 0.25f, i < 4 ? 0.70f : 0.40f, menu.transform);
             buttons[14 + i] = Sprite(stats[i] + " Icon", "upgrade 0", x - 0.8f, y, menu.transform);
@@ -104,7 +104,7 @@ public static class Scenes
             buttons[32 + i] = Sprite(stats[i] + " Buy", "buy", x + 0.8f, y, menu.transform);
         }
         for (int i = 7; i < 14; i++)
-            buttons[i] = Sprite("Upgrade Item " + (i - 6), "upgrade item", (i - 10) * 2, -6.2f, menu.transform);
+            buttons[i] = Sprite("Upgrade Item " + (i - 6), "upgrade item", (i - 10) * 2, -5.4f, menu.transform);
         UpgradeScript script = menu.AddComponent<UpgradeScript>();
         script.buttons = buttons;
         script.sprs = Art("upgrade", 12);
@@ -122,11 +122,11 @@ public static class Scenes
         buttons[0] = Back(menu);
         for (int i = 0; i < 8; i++)
         {
-            buttons[i + 1] = Sprite(sets[i], sets[i].ToLower(), GridX(i % 4), i < 4 ? -7.7f : -10.7f, menu.transform);
+            buttons[i + 1] = Sprite(sets[i], sets[i].ToLower(), GridX(i % 4), i < 4 ? -6.7f : -9.7f, menu.transform);
             Trigger(sets[i] + " Trigger", buttons[i + 1], i % 4 * 0.25f, i < 4 ? 0.70f : 0.40f, menu.transform);
         }
         for (int i = 9; i < 18; i++)
-            buttons[i] = Sprite("Costume Item " + (i - 8), "costume item", (i - 13) * 1.8f, -6.2f, menu.transform);
+            buttons[i] = Sprite("Costume Item " + (i - 8), "costume item", (i - 13) * 1.8f, -5.4f, menu.transform);
         CostumeScript script = menu.AddComponent<CostumeScript>();
         script.buttons = buttons;
         return menu;
@@ -145,7 +145,7 @@ public static class Scenes
         buttons[0] = Back(menu);
         for (int i = 0; i < 7; i++)
         {
-            buttons[i + 1] = Sprite(slots[i], "piece slot", GridX(i % 4), i < 4 ? -7.7f : -10.7f, menu.transform);
+            buttons[i + 1] = Sprite(slots[i], "piece slot", GridX(i % 4), i < 4 ? -6.7f : -9.7f, menu.transform);
             Trigger(triggers[i] + " Trigger", buttons[i + 1], i % 4 * 0.25f, i < 4 ? 0.70f : 0.40f, buttons[i + 1].transform);
         }
         for (int i = 8; i < 60; i++)
@@ -256,8 +256,8 @@ public static class Scenes
     {
         GameObject finish = Make("Finish", 0, 0);
         Sprite("Finish Panel", "finish panel", 0, -15.9f, finish.transform);
-        GameObject replay = Sprite("Replay", "replay", 0, -16.4f, finish.transform);
-        GameObject mainMenu = Sprite("Main Menu", "main menu", 0, -18.4f, finish.transform);
+        GameObject replay = Sprite("Replay", "replay", 0, 0.3f - 15.93f, finish.transform);
+        GameObject mainMenu = Sprite("Main Menu", "main menu", 0, -1.7f - 15.93f, finish.transform);
         Trigger("Replay Trigger", replay, 0.25f, 0.45f - 15.93f, finish.transform);
         Trigger("Main Menu Trigger", mainMenu, 0.25f, 0.25f - 15.93f, finish.transform);
         finish.AddComponent<FinishScript>().buttons = new[] { replay, mainMenu };
@@ -276,11 +276,11 @@ public static class Scenes
         float[] triggerY = { 0.66f, 0.49f, 0.32f };
         for (int i = 0; i < 3; i++)
         {
-            buttons[i] = Sprite(names[i], names[i].ToLower(), 0, 1.6f - i * 1.6f - 10, menu.transform);
+            buttons[i] = Sprite(names[i], names[i].ToLower(), 0, 2.4f - i * 1.7f - 10, menu.transform);
             Trigger(names[i] + " Trigger", buttons[i], 0.25f, triggerY[i], menu.transform);
         }
         string[] sliders = { "Music", "Sfx", "Blood" };
-        float[] sliderY = { 3.6f, -2.9f, -4 };
+        float[] sliderY = { 4.1f, -2.4f, -3.5f };
         float[] sliderTrigger = { 0.86f, 0.21f, 0.10f };
         for (int i = 0; i < 3; i++)
         {
