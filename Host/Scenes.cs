@@ -94,10 +94,9 @@ public static class Scenes
         buttons[0] = Back(menu);
         for (int i = 0; i < 6; i++)
         {
-            float x = GridX(i % 4);
-            float y = i < 4 ? -6.7f : -9.7f;
-            buttons[i + 1] = Sprite(stats[i], "upgrade button", x, y, menu.transform);
-            Trigger(stats[i] + " Trigger", buttons[i + 1], i % 4 * 0.25f, i < 4 ? 0.70f : 0.40f, menu.transform);
+            buttons[i + 1] = GridButton(stats[i], "upgrade button", stats[i], i, menu);
+            float x = buttons[i + 1].transform.position.x;
+            float y = buttons[i + 1].transform.position.y;
             buttons[14 + i] = Sprite(stats[i] + " Icon", "upgrade 0", x - 0.8f, y, menu.transform);
             buttons[20 + i * 2] = Sprite(stats[i] + " Price 1", "upgrade 6", x, y - 0.8f, menu.transform);
             buttons[21 + i * 2] = Sprite(stats[i] + " Price 2", "upgrade 8", x + 0.4f, y - 0.8f, menu.transform);
@@ -122,8 +121,7 @@ public static class Scenes
         buttons[0] = Back(menu);
         for (int i = 0; i < 8; i++)
         {
-            buttons[i + 1] = Sprite(sets[i], sets[i].ToLower(), GridX(i % 4), i < 4 ? -6.7f : -9.7f, menu.transform);
-            Trigger(sets[i] + " Trigger", buttons[i + 1], i % 4 * 0.25f, i < 4 ? 0.70f : 0.40f, menu.transform);
+            buttons[i + 1] = GridButton(sets[i], sets[i].ToLower(), sets[i], i, menu);
         }
         for (int i = 9; i < 18; i++)
             buttons[i] = Sprite("Costume Item " + (i - 8), "costume item", (i - 13) * 1.8f, -5.4f, menu.transform);
@@ -133,8 +131,8 @@ public static class Scenes
     }
 
     /// <summary>
-    /// The piece screen of the set chosen: back, the seven slots, and items. Each slot's trigger
-    /// is its child, so hiding a slot hides its trigger; the triggers take area-9 names.
+    /// The piece screen of the set chosen: back, the seven slots, and items. The slots' triggers
+    /// take area-9 names.
     /// </summary>
     static GameObject CostumePieces()
     {
@@ -144,10 +142,7 @@ public static class Scenes
         GameObject[] buttons = new GameObject[60];
         buttons[0] = Back(menu);
         for (int i = 0; i < 7; i++)
-        {
-            buttons[i + 1] = Sprite(slots[i], "piece slot", GridX(i % 4), i < 4 ? -6.7f : -9.7f, menu.transform);
-            Trigger(triggers[i] + " Trigger", buttons[i + 1], i % 4 * 0.25f, i < 4 ? 0.70f : 0.40f, buttons[i + 1].transform);
-        }
+            buttons[i + 1] = GridButton(slots[i], "piece slot", triggers[i], i, menu);
         for (int i = 8; i < 60; i++)
             buttons[i] = Sprite("Piece Item " + i, "piece item", i % 10 - 5, -12 - i / 10 * 0.3f, menu.transform);
         CostumeScript script = menu.AddComponent<CostumeScript>();
@@ -299,6 +294,17 @@ public static class Scenes
         GameObject back = Sprite("Back", "back", 7.5f, -13.8f, menu.transform);
         Trigger("Home Trigger", back, 0.84f, 0.02f, menu.transform);
         return back;
+    }
+
+    /// <summary>
+    /// Button i of a menu's grid of four columns and two rows, with its trigger as its child, so
+    /// hiding the button hides its trigger.
+    /// </summary>
+    static GameObject GridButton(string name, string sprite, string trigger, int i, GameObject menu)
+    {
+        GameObject button = Sprite(name, sprite, GridX(i % 4), i < 4 ? -6.7f : -9.7f, menu.transform);
+        Trigger(trigger + " Trigger", button, i % 4 * 0.25f, i < 4 ? 0.70f : 0.40f, button.transform);
+        return button;
     }
 
     /// <summary>
