@@ -16,7 +16,7 @@ namespace UnityEngine
         {
             get
             {
-                foreach (GameObject o in Engine.Objects)
+                foreach (GameObject o in Engine.objects)
                     if (o.tag == "MainCamera" && o.GetComponent<Camera>() != null) return o.GetComponent<Camera>();
                 return null;
             }

@@ -39,7 +39,7 @@ namespace UnityEngine
         /// </summary>
         public static IEnumerable<GameObject> Objects
         {
-            get { return objects.Where(Object.Alive).ToList(); }
+            get { return objects.ToList(); }
         }
 
         /// <summary>
@@ -158,7 +158,7 @@ namespace UnityEngine
             Application.loadedLevelName = builder(index);
             building = false;
             foreach (MonoBehaviour s in waking.ToList())
-                Awake(s);
+                if (s.gameObject.activeInHierarchy) Call(s, "Awake");
             waking.Clear();
         }
 
@@ -197,7 +197,7 @@ namespace UnityEngine
         {
             if (c is MonoBehaviour s && !c.gameObject.asset)
             {
-                if (!scripts.Contains(s)) scripts.Add(s);
+                scripts.Add(s);
                 if (building) waking.Add(s);
                 else if (c.gameObject.activeInHierarchy) Call(s, "Awake");
             }
@@ -238,7 +238,7 @@ namespace UnityEngine
             copies[original.transform] = go.transform;
             foreach (Component c in original.components.Skip(1))
             {
-                Component copy = (Component)typeof(object).GetMethod("MemberwiseClone", AnyInstance).Invoke(c, null);
+                Component copy = c.Clone();
                 copy.id = ++Object.count;
                 copy.destroyed = false;
                 if (copy is MonoBehaviour m) m.started = false;

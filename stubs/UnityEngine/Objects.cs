@@ -196,6 +196,14 @@ namespace UnityEngine
         {
             return gameObject.GetComponent(type);
         }
+
+        /// <summary>
+        /// A copy with every field copied, for Instantiate.
+        /// </summary>
+        internal Component Clone()
+        {
+            return (Component)MemberwiseClone();
+        }
     }
 
     /// <summary>
