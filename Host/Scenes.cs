@@ -27,7 +27,7 @@ public static class Scenes
     {
         GameObject music = Make("Music", 0, 0);
         music.AddComponent<AudioSource>();
-        music.AddComponent<SoundsScript>().song = new[] { new AudioClip { name = "song 1" }, new AudioClip { name = "song 2" } };
+        music.AddComponent<SoundsScript>().song = new[] { new AudioClip { name = "song 1", length = 150 }, new AudioClip { name = "song 2", length = 180 } };
         music.AddComponent<StaticVars>();
     }
 
@@ -98,9 +98,9 @@ public static class Scenes
             float x = buttons[i + 1].transform.position.x;
             float y = buttons[i + 1].transform.position.y;
             buttons[14 + i] = Sprite(stats[i] + " Icon", "upgrade 0", x - 0.8f, y, menu.transform);
-            buttons[20 + i * 2] = Sprite(stats[i] + " Price 1", "upgrade 6", x, y - 0.8f, menu.transform);
-            buttons[21 + i * 2] = Sprite(stats[i] + " Price 2", "upgrade 8", x + 0.4f, y - 0.8f, menu.transform);
             buttons[32 + i] = Sprite(stats[i] + " Buy", "buy", x + 0.8f, y, menu.transform);
+            buttons[20 + i * 2] = Sprite(stats[i] + " Price 1", "upgrade 6", x, y - 0.8f, buttons[32 + i].transform);
+            buttons[21 + i * 2] = Sprite(stats[i] + " Price 2", "upgrade 5", x + 0.4f, y - 0.8f, buttons[32 + i].transform);
         }
         for (int i = 7; i < 14; i++)
             buttons[i] = Sprite("Upgrade Item " + (i - 6), "upgrade item", (i - 10) * 2, -5.4f, menu.transform);

@@ -260,12 +260,16 @@ public class RunTests
     public void TheClockCountsOnlyAtFullSpeed()
     {
         Session game = Run(0);
-        game.Wait(630);
-        Assert.Equal("digit 1", Session.Shown(Session.Find("Clock 2")));
-        game.Do("tap Pause Trigger", "wait 600");
-        Assert.Equal("digit 1", Session.Shown(Session.Find("Clock 2")));
-        game.Do("tap Pause Trigger", "wait 3000");
+        game.Wait(3614);
+        Assert.Equal("digit 0", Session.Shown(Session.Find("Clock 2")));
         Assert.Equal("digit 1", Session.Shown(Session.Find("Clock 3")));
+        // The camera takes 42 frames to stop, so time is halved just short of 61 s; the frames
+        // after that, while the panel rises, don't count.
+        EndRun(game);
+        game.Wait(160);
+        Assert.Equal(0.5f, Time.timeScale);
+        Assert.Equal("result 0", Session.Shown(Session.Find("Clock 1")));
+        Assert.Equal("result 1", Session.Shown(Session.Find("Clock 3")));
     }
 
     [Fact]

@@ -34,11 +34,14 @@ public class ShopTests
     }
 
     [Fact]
-    public void TheTopTierRemovesTheBuyElement()
+    public void TheTopTierRemovesTheBuyElementAndPrice()
     {
-        Session game = Upgrades(("speed", 6f), ("totalPoints", 1000));
+        Session game = Upgrades(("speed", 6f), ("jump", 1.2f), ("totalPoints", 1000));
         Assert.True(Session.Find("Speed Buy") == null);
+        Assert.True(Session.Find("Speed Price 1") == null);
         Assert.True(Session.Find("Jump Buy") != null);
+        Assert.Equal("upgrade 6", Session.Shown(Session.Find("Jump Price 1")));
+        Assert.Equal("upgrade 5", Session.Shown(Session.Find("Jump Price 2")));
         game.Do("tap Speed", "wait 1");
         Assert.Equal(6f, PlayerPrefs.GetFloat("speed"));
         Assert.Equal(1000, PlayerPrefs.GetInt("totalPoints"));

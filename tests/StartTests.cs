@@ -28,6 +28,21 @@ public class StartTests
     }
 
     [Fact]
+    public void ANewSongStartsWhenOneEnds()
+    {
+        Session game = new Session(0, ("firstTime", 1));
+        game.Wait(1);
+        AudioSource music = Session.Find("Music").GetComponent<AudioSource>();
+        music.clip = new AudioClip { name = "short song", length = 1 };
+        music.Play();
+        game.Wait(59);
+        Assert.Equal("short song", music.clip.name);
+        game.Wait(2);
+        Assert.StartsWith("song ", music.clip.name);
+        Assert.True(music.isPlaying);
+    }
+
+    [Fact]
     public void LaterLaunchesOpenTheHomeScreen()
     {
         Session game = new Session(0, ("firstTime", 1));

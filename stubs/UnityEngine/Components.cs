@@ -60,10 +60,11 @@ namespace UnityEngine
     }
 
     /// <summary>
-    /// A named blank placeholder for the game's sounds.
+    /// A named blank placeholder for the game's sounds, with its length in seconds.
     /// </summary>
     public class AudioClip : Object
     {
+        public float length { get; set; }
     }
 
     public class Material
@@ -118,18 +119,23 @@ namespace UnityEngine
     }
 
     /// <summary>
-    /// There is no sound device: a source that was told to play stays playing.
+    /// There is no sound device: a source plays until its clip's length has passed, at 1/60 s a
+    /// frame whatever the time scale.
     /// </summary>
     public class AudioSource : Behaviour
     {
         public AudioClip clip;
         public float volume = 1;
+        float end;
 
-        public bool isPlaying { get; private set; }
+        public bool isPlaying
+        {
+            get { return Engine.clock < end; }
+        }
 
         public void Play()
         {
-            isPlaying = true;
+            end = Engine.clock + clip.length;
         }
     }
 }

@@ -30,6 +30,11 @@ namespace UnityEngine
         static bool building;
 
         /// <summary>
+        /// Seconds of sound played since the reset: 1/60 a frame, whatever the time scale.
+        /// </summary>
+        internal static float clock;
+
+        /// <summary>
         /// URLs the game opened, for the host to show.
         /// </summary>
         public static readonly List<string> OpenedUrls = new List<string>();
@@ -70,6 +75,7 @@ namespace UnityEngine
             Screen.height = 1080;
             Time.timeScale = 1;
             Time.deltaTime = 1 / 60f;
+            clock = 0;
             builder = sceneBuilder;
             pendingLevel = -1;
             inFrame = false;
@@ -115,6 +121,7 @@ namespace UnityEngine
         public static void Frame()
         {
             inFrame = true;
+            clock += 1 / 60f;
             Time.deltaTime = 1 / 60f * Time.timeScale;
             Physics();
             List<MonoBehaviour> now = scripts.ToList();

@@ -16,8 +16,8 @@ namespace UnityEngine
     }
 
     /// <summary>
-    /// Saved values, kept in memory. A key never saved, or saved as the other type, reads as the
-    /// default.
+    /// Saved values, kept in memory. A key never saved, or saved as the other type, reads as 0, or
+    /// as GetInt's default.
     /// </summary>
     public static class PlayerPrefs
     {
@@ -28,9 +28,9 @@ namespace UnityEngine
             return values.TryGetValue(key, out object v) && v is int i ? i : defaultValue;
         }
 
-        public static float GetFloat(string key, float defaultValue = 0)
+        public static float GetFloat(string key)
         {
-            return values.TryGetValue(key, out object v) && v is float f ? f : defaultValue;
+            return values.TryGetValue(key, out object v) && v is float f ? f : 0;
         }
 
         public static void SetInt(string key, int value)
