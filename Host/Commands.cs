@@ -4,6 +4,7 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 
 public class Commands
@@ -120,7 +121,8 @@ public class Commands
     }
 
     /// <summary>
-    /// Saves the value as the type the key has; a new key with a point is a float.
+    /// Sets the StaticVars field of that name, as the player's own script would; else saves the
+    /// value as the type the key has, and a new key with a point is a float.
     /// </summary>
     void Set(string arg)
     {
@@ -132,7 +134,10 @@ public class Commands
         }
         string key = arg.Substring(0, space);
         string value = arg.Substring(space + 1);
-        if (Engine.Prefs.TryGetValue(key, out object old) ? old is float : value.Contains('.'))
+        FieldInfo field = typeof(StaticVars).GetField(key);
+        if (field != null)
+            field.SetValue(null, field.FieldType == typeof(int) ? int.Parse(value) : (object)float.Parse(value, CultureInfo.InvariantCulture));
+        else if (Engine.Prefs.TryGetValue(key, out object old) ? old is float : value.Contains('.'))
             PlayerPrefs.SetFloat(key, float.Parse(value, CultureInfo.InvariantCulture));
         else
             PlayerPrefs.SetInt(key, int.Parse(value));
@@ -164,12 +169,28 @@ public class Commands
             SpriteRenderer r = o.GetComponent<SpriteRenderer>();
             if (r != null && r.sprite != null)
                 output.WriteLine("  " + o.name + ": " + r.sprite.name + " at " + Number(o.transform.position.x) + " "
-                    + Number(o.transform.position.y) + ", alpha " + Number(r.color.a));
+                    + Number(o.transform.position.y) + ", alpha " + Number(r.color.a) + Scale(o.transform.localScale) + Colour(r.color));
+            Renderer plain = o.GetComponent<Renderer>();
+            if (plain != null && !(plain is SpriteRenderer))
+                output.WriteLine("  " + o.name + ": texture offset " + Number(plain.material.mainTextureOffset.x) + " "
+                    + Number(plain.material.mainTextureOffset.y));
             AudioSource a = o.GetComponent<AudioSource>();
             if (a != null)
                 output.WriteLine("  " + o.name + ": sound " + (a.clip == null ? "none" : a.clip.name) + ", volume "
                     + Number(a.volume) + (a.isPlaying ? ", playing" : ""));
         }
+    }
+
+    static string Scale(Vector3 scale)
+    {
+        string shown = Number(scale.x) + " " + Number(scale.y);
+        return shown == "1 1" ? "" : ", scale " + shown;
+    }
+
+    static string Colour(Color c)
+    {
+        string shown = Number(c.r) + " " + Number(c.g) + " " + Number(c.b);
+        return shown == "1 1 1" ? "" : ", colour " + shown;
     }
 
     static string Number(float f)

@@ -161,9 +161,10 @@ public static class Scenes
         player.tag = "Player";
         player.AddComponent<Rigidbody2D>();
         player.AddComponent<CircleCollider2D>();
-        GameObject fall = Make("Fall Zone", 0, -8);
+        // Its top is at y -7, and it is deep enough that a falling Player can't pass it in a frame.
+        GameObject fall = Make("Fall Zone", 0, -507);
         fall.AddComponent<c>();
-        fall.AddComponent<BoxCollider2D>().size = new Vector2(100000, 2);
+        fall.AddComponent<BoxCollider2D>().size = new Vector2(100000, 1000);
         GameObject particles = Make("Particles", 0, 0);
         particles.AddComponent<ParticleSystem>();
 
@@ -212,9 +213,9 @@ public static class Scenes
         for (int i = 1; i <= 3; i++)
             Sprite("Cloud " + i, "cloud", i * 6 - 2, 3 - i).AddComponent<BackgroundScript>();
 
-        Trigger("Left Trigger", Sprite("Left", "left", -6.5f, -4, view), 0, 0);
-        Trigger("Right Trigger", Sprite("Right", "right", -4, -4, view), 0.21f, 0);
-        Trigger("Up Trigger", Sprite("Up", "up", 6.5f, -4, view), 0.79f, 0);
+        Trigger("Left Trigger", Sprite("Left", "left", 0, -4, view), 0, 0);
+        Trigger("Right Trigger", Sprite("Right", "right", 0, -4, view), 0.21f, 0);
+        Trigger("Up Trigger", Sprite("Up", "up", 0, -4, view), 0.79f, 0);
         GameObject pause = Sprite("Pause", "pause", 7.5f, 3.9f, view);
         Trigger("Pause Trigger", pause, 0.80f, 0.78f);
 

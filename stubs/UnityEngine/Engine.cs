@@ -317,10 +317,11 @@ namespace UnityEngine
                     Collider2D b = colliders[j];
                     if (a.gameObject == b.gameObject || !Overlap(a, b)) continue;
                     (int, int) pair = (Math.Min(a.id, b.id), Math.Max(a.id, b.id));
-                    overlapping.Add(pair);
                     string message = touching.Contains(pair) ? "OnTriggerStay2D" : "OnTriggerEnter2D";
                     Send(a.gameObject, message, b);
                     Send(b.gameObject, message, a);
+                    // A script that moved them apart ends the contact, as Unity's next step finds.
+                    if (Overlap(a, b)) overlapping.Add(pair);
                 }
             touching = overlapping;
         }
