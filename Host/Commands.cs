@@ -41,6 +41,7 @@ public class Commands
                 case "set": Set(arg); break;
                 case "prefs": Prefs(); break;
                 case "destroy": Destroy(arg); break;
+                case "spawn": Spawn(arg); break;
                 case "show": Show(); break;
                 default: output.WriteLine("unknown command: " + words[0]); break;
             }
@@ -157,6 +158,26 @@ public class Commands
         GameObject found = Engine.Objects.LastOrDefault(o => o.name == name);
         if (found == null) output.WriteLine("no object named " + name);
         else UnityEngine.Object.Destroy(found);
+    }
+
+    /// <summary>
+    /// Copies the scene's prefab of that name to world (x, y), as dragging it into the playing
+    /// scene does.
+    /// </summary>
+    void Spawn(string arg)
+    {
+        string[] words = arg.Split(' ');
+        if (words.Length < 3)
+        {
+            output.WriteLine("spawn takes a name and X Y");
+            return;
+        }
+        string name = string.Join(" ", words.Take(words.Length - 2));
+        float x = float.Parse(words[words.Length - 2], CultureInfo.InvariantCulture);
+        float y = float.Parse(words[words.Length - 1], CultureInfo.InvariantCulture);
+        GameObject prefab = Scenes.Prefabs.LastOrDefault(p => p.name == name);
+        if (prefab == null) output.WriteLine("no prefab named " + name);
+        else UnityEngine.Object.Instantiate(prefab, new Vector3(x, y, 0), Quaternion.identity);
     }
 
     void Show()

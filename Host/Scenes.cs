@@ -1,6 +1,7 @@
 // The game's four scenes, built as the scene files would hold them: each object wired the way the
 // scripts read it. Art and sounds are named blank placeholders.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 
@@ -9,10 +10,16 @@ public static class Scenes
     static readonly string[] names = { "Boot", "Home", "Scene1", "Tutorial" };
 
     /// <summary>
+    /// The prefabs the scene being played holds, as its assets would.
+    /// </summary>
+    public static readonly List<GameObject> Prefabs = new List<GameObject>();
+
+    /// <summary>
     /// Builds scene n and returns its name.
     /// </summary>
     public static string Build(int n)
     {
+        Prefabs.Clear();
         GameObject camera = Make("Main Camera", 0, 0);
         camera.tag = "MainCamera";
         camera.transform.position = new Vector3(0, 0, -10);
@@ -227,6 +234,43 @@ public static class Scenes
         scrolling.player = player;
         scrolling.pause = pause;
         if (tutorial) Make("Tutorial", 0, 0).AddComponent<d>().ins = new[] { player };
+        DeathEffects();
+    }
+
+    /// <summary>
+    /// The prefabs the player's own script spawns when the Player dies; that script is not in these
+    /// sources, so nothing here points at them.
+    /// </summary>
+    static void DeathEffects()
+    {
+        GameObject explosion = Sprite("Explosion", "explosion 0", 0, 0);
+        explosion.AddComponent<ExplosionsScript>().anim = Art("explosion", 2);
+        Prefab(explosion);
+        GameObject ring = Sprite("Ring", "ring", 0, 0);
+        ring.AddComponent<Pop>();
+        Prefab(ring);
+        GameObject blood = Sprite("Blood", "blood", 0, 0);
+        blood.AddComponent<Rigidbody2D>();
+        blood.AddComponent<Pop>();
+        Prefab(blood);
+        Transform parts = Make("Body Parts", 0, 0).transform;
+        Transform body = Part("Body", 0, 0, parts);
+        Part("Mouth", 0, -0.05f, body);
+        foreach (int side in new[] { -1, 1 })
+        {
+            string name = side < 0 ? "Left" : "Right";
+            Part(name + " Pupil", side * 0.1f, 0.15f, Part(name + " Eye", side * 0.1f, 0.15f, parts));
+            Part(name + " Lower Arm", side * 0.3f, -0.3f, Part(name + " Upper Arm", side * 0.3f, 0, parts));
+            Part(name + " Lower Leg", side * 0.15f, -0.65f, Part(name + " Upper Leg", side * 0.15f, -0.35f, parts));
+        }
+        Prefab(parts.gameObject);
+    }
+
+    static Transform Part(string name, float x, float y, Transform parent)
+    {
+        GameObject part = Sprite(name, name.ToLower(), x, y, parent);
+        part.AddComponent<DeathScript>();
+        return part.transform;
     }
 
     static GameObject Pickup(string name)
@@ -349,6 +393,7 @@ public static class Scenes
     static GameObject Prefab(GameObject o)
     {
         Engine.MarkPrefab(o);
+        Prefabs.Add(o);
         return o;
     }
 }

@@ -1,6 +1,6 @@
 // The run's effects: clouds, the scrolling background, explosions, rings, blood and body parts.
 // Explosions, rings, blood and body parts come from the player's own script, which is not in these
-// sources: a test makes the effect where that script would.
+// sources: a test spawns the run's prefab where that script would.
 using UnityEngine;
 using Xunit;
 
@@ -11,18 +11,13 @@ public class EffectTests
         get { return Camera.main.transform.position.x; }
     }
 
-    static GameObject Effect(string name, float x, float y)
+    /// <summary>
+    /// Spawns the run's prefab of that name at "X Y" and returns the copy.
+    /// </summary>
+    static GameObject Spawn(Session game, string name, string place)
     {
-        GameObject effect = new GameObject(name);
-        effect.transform.position = new Vector3(x, y, 0);
-        effect.AddComponent<SpriteRenderer>();
-        return effect;
-    }
-
-    static GameObject Clone(GameObject prefab, float x, float y)
-    {
-        Engine.MarkPrefab(prefab);
-        return (GameObject)Object.Instantiate(prefab, new Vector3(x, y, 0), Quaternion.identity);
+        game.Do("spawn " + name + " " + place);
+        return Session.Find(name + "(Clone)");
     }
 
     [Fact]
@@ -67,9 +62,7 @@ public class EffectTests
     {
         Session game = new Session(2);
         game.Wait(1);
-        GameObject[] explosions = { Effect("Explosion", CameraX, 0), Effect("Explosion", CameraX, -6), Effect("Explosion", CameraX + 9, 0) };
-        foreach (GameObject e in explosions)
-            e.AddComponent<ExplosionsScript>().anim = new[] { new Sprite { name = "explosion 0" }, new Sprite { name = "explosion 1" } };
+        GameObject[] explosions = { Spawn(game, "Explosion", "0 0"), Spawn(game, "Explosion", "0 -6"), Spawn(game, "Explosion", "10 0") };
         game.Wait(1);
         Vector3 round = explosions[0].transform.localScale;
         Assert.Equal(0.2f, round.x, 4);
@@ -89,9 +82,7 @@ public class EffectTests
     {
         Session game = new Session(2);
         game.Wait(1);
-        GameObject ring = Effect("Ring", 0, 0);
-        ring.AddComponent<Pop>();
-        ring = Clone(ring, CameraX, 0);
+        GameObject ring = Spawn(game, "Ring", "0 0");
         game.Wait(1);
         Assert.InRange(ring.transform.localScale.x, 1.15f, 1.25f);
         Assert.Equal(0.9f, ring.GetComponent<SpriteRenderer>().color.a, 4);
@@ -104,12 +95,9 @@ public class EffectTests
     {
         Session game = new Session(2);
         game.Wait(1);
-        GameObject blood = Effect("Blood", 0, 0);
-        blood.AddComponent<Rigidbody2D>();
-        blood.AddComponent<Pop>();
-        GameObject right = Clone(blood, CameraX + 9, 0);
-        GameObject left = Clone(blood, CameraX - 9, 0);
-        GameObject bottom = Clone(blood, CameraX, -6);
+        GameObject right = Spawn(game, "Blood", "10 0");
+        GameObject left = Spawn(game, "Blood", "-9 0");
+        GameObject bottom = Spawn(game, "Blood", "0 -6");
         game.Wait(1);
         Assert.InRange(right.GetComponent<Rigidbody2D>().velocity.x, -10, -3);
         Assert.InRange(left.GetComponent<Rigidbody2D>().velocity.x, 3, 10);
@@ -126,11 +114,10 @@ public class EffectTests
     {
         Session game = new Session(2);
         game.Wait(1);
-        GameObject body = Effect("Body", CameraX, 0);
-        GameObject eye = Effect("Left Eye", CameraX, 0);
-        GameObject mouth = Effect("Mouth", CameraX, 0);
-        foreach (GameObject part in new[] { body, eye, mouth })
-            part.AddComponent<DeathScript>();
+        Spawn(game, "Body Parts", "0 0");
+        GameObject body = Session.Find("Body");
+        GameObject eye = Session.Find("Left Eye");
+        GameObject mouth = Session.Find("Mouth");
         game.Wait(1);
         Rigidbody2D thrown = body.GetComponent<Rigidbody2D>();
         Assert.Equal(2, thrown.gravityScale);
