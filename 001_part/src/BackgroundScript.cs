@@ -44,7 +44,8 @@ public class BackgroundScript : MonoBehaviour {
             var target = this.transform;
             target.position = newPosition;
         }
-        // The sprite is removed once it is 12 units behind the camera.
+        // The sprite is removed once it is 12 units behind the camera. One that drifts faster than
+        // the camera stays ahead of it until the scene ends; nothing spawns more of them.
         if (this.transform.position.x <= Camera.main.transform.position.x - 12)
         {
             Destroy(this.gameObject);

@@ -875,7 +875,8 @@ public class CostumeScript : MonoBehaviour
 			// Piece keys use 0 = not bought, 1 = owned but not worn, 2 = owned and worn. Pressing
 			// a slot first drops every set's piece in that slot from 2 to 1. This runs before the
 			// buy/equip block below, so in the same frame the pressed set's piece ends at 2 and
-			// all others at 1. At most one set is worn per slot.
+			// all others at 1. At most one set is worn per slot. A piece the points can't buy never
+			// reaches this: ControlsScript locks its slot (noClick) at the same price.
 			if (buttons [1].tag == "Released") {
 				// Head keys exist only for red, zombie, hazmat, devil and angel, matching the five
 				// sets whose head branch is reachable.
