@@ -100,312 +100,207 @@ public class ControlsScript : MonoBehaviour
         // button on wider screens.
         if (area == 0 || area == 1 || area == 2)
         {
-            float num = Screen.width * 0.2f;
             // Rect is a struct, so the inset is copied, edited and written back. Editing the copy
             // alone would have no effect.
             Rect pixelInset = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
-            float num2;
-            pixelInset.width = num2 = num;
-            Rect rect2;
-            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = rect2 = pixelInset;
-            float num3 = Screen.height * 0.22f;
-            Rect rect3 = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
-            float num4;
-            rect3.height = num4 = num3;
-            Rect rect4;
-            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = rect4 = rect3;
+            pixelInset.width = Screen.width * 0.2f;
+            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
+            pixelInset = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
+            pixelInset.height = Screen.height * 0.22f;
+            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
             // Band 0 uses x of -5.75, -3.25 and 5.75 for areas 0, 1 and 2. Each band further out
             // shifts the outer values by about 0.25.
             if (aspectRatio == 0)
             {
                 if (area == 0)
                 {
-                    float num5 = -5.75f;
-                    Vector3 vector3 = this.character.transform.position;
-                    float num6;
-                    vector3.x = num6 = num5;
-                    Vector3 vector2;
-                    this.character.transform.position = vector2 = vector3;
+                    Vector3 characterPosition = this.character.transform.position;
+                    characterPosition.x = -5.75f;
+                    this.character.transform.position = characterPosition;
                 }
                 if (area == 1)
                 {
-                    float num7 = -3.25f;
-                    Vector3 vector4 = this.character.transform.position;
-                    float num8;
-                    vector4.x = num8 = num7;
-                    Vector3 vector5;
-                    this.character.transform.position = vector5 = vector4;
+                    Vector3 characterPosition = this.character.transform.position;
+                    characterPosition.x = -3.25f;
+                    this.character.transform.position = characterPosition;
                 }
                 if (area == 2)
                 {
-                    float num9 = 5.75f;
-                    Vector3 vector6 = this.character.transform.position;
-                    float num10;
-                    vector6.x = num10 = num9;
-                    Vector3 vector7;
-                    this.character.transform.position = vector7 = vector6;
+                    Vector3 characterPosition = this.character.transform.position;
+                    characterPosition.x = 5.75f;
+                    this.character.transform.position = characterPosition;
                 }
             }
             if (aspectRatio == 1)
             {
                 if (area == 0)
                 {
-                    int num11 = -6;
-                    Vector3 vector8 = this.character.transform.position;
-                    float num12;
-                    vector8.x = num12 = (float)num11;
-                    Vector3 vector9;
-                    this.character.transform.position = vector9 = vector8;
+                    Vector3 characterPosition = this.character.transform.position;
+                    characterPosition.x = -6;
+                    this.character.transform.position = characterPosition;
                 }
                 if (area == 1)
                 {
-                    float num13 = -3.5f;
-                    Vector3 vector10 = this.character.transform.position;
-                    float num14;
-                    vector10.x = num14 = num13;
-                    Vector3 vector11;
-                    this.character.transform.position = vector11 = vector10;
+                    Vector3 characterPosition = this.character.transform.position;
+                    characterPosition.x = -3.5f;
+                    this.character.transform.position = characterPosition;
                 }
                 if (area == 2)
                 {
-                    int num15 = 6;
-                    Vector3 vector12 = this.character.transform.position;
-                    float num16;
-                    vector12.x = num16 = (float)num15;
-                    Vector3 vector13;
-                    this.character.transform.position = vector13 = vector12;
+                    Vector3 characterPosition = this.character.transform.position;
+                    characterPosition.x = 6;
+                    this.character.transform.position = characterPosition;
                 }
             }
             if (aspectRatio == 2)
             {
                 if (area == 0)
                 {
-                    float num17 = -6.25f;
-                    Vector3 vector14 = this.character.transform.position;
-                    float num18;
-                    vector14.x = num18 = num17;
-                    Vector3 vector15;
-                    this.character.transform.position = vector15 = vector14;
+                    Vector3 characterPosition = this.character.transform.position;
+                    characterPosition.x = -6.25f;
+                    this.character.transform.position = characterPosition;
                 }
                 if (area == 1)
                 {
-                    float num19 = -3.75f;
-                    Vector3 vector16 = this.character.transform.position;
-                    float num20;
-                    vector16.x = num20 = num19;
-                    Vector3 vector17;
-                    this.character.transform.position = vector17 = vector16;
+                    Vector3 characterPosition = this.character.transform.position;
+                    characterPosition.x = -3.75f;
+                    this.character.transform.position = characterPosition;
                 }
                 if (area == 2)
                 {
-                    float num21 = 6.25f;
-                    Vector3 vector18 = this.character.transform.position;
-                    float num22;
-                    vector18.x = num22 = num21;
-                    Vector3 vector19;
-                    this.character.transform.position = vector19 = vector18;
+                    Vector3 characterPosition = this.character.transform.position;
+                    characterPosition.x = 6.25f;
+                    this.character.transform.position = characterPosition;
                 }
             }
             if (aspectRatio == 3)
             {
                 if (area == 0)
                 {
-                    float num23 = -6.3f;
-                    Vector3 vector20 = this.character.transform.position;
-                    float num24;
-                    vector20.x = num24 = num23;
-                    Vector3 vector21;
-                    this.character.transform.position = vector21 = vector20;
+                    Vector3 characterPosition = this.character.transform.position;
+                    characterPosition.x = -6.3f;
+                    this.character.transform.position = characterPosition;
                 }
                 if (area == 1)
                 {
-                    float num25 = -3.8f;
-                    Vector3 vector22 = this.character.transform.position;
-                    float num26;
-                    vector22.x = num26 = num25;
-                    Vector3 vector23;
-                    this.character.transform.position = vector23 = vector22;
+                    Vector3 characterPosition = this.character.transform.position;
+                    characterPosition.x = -3.8f;
+                    this.character.transform.position = characterPosition;
                 }
                 if (area == 2)
                 {
-                    float num27 = 6.3f;
-                    Vector3 vector24 = this.character.transform.position;
-                    float num28;
-                    vector24.x = num28 = num27;
-                    Vector3 vector25;
-                    this.character.transform.position = vector25 = vector24;
+                    Vector3 characterPosition = this.character.transform.position;
+                    characterPosition.x = 6.3f;
+                    this.character.transform.position = characterPosition;
                 }
             }
             if (aspectRatio == 4)
             {
                 if (area == 0)
                 {
-                    float num29 = -6.5f;
-                    Vector3 vector26 = this.character.transform.position;
-                    float num30;
-                    vector26.x = num30 = num29;
-                    Vector3 vector27;
-                    this.character.transform.position = vector27 = vector26;
+                    Vector3 characterPosition = this.character.transform.position;
+                    characterPosition.x = -6.5f;
+                    this.character.transform.position = characterPosition;
                 }
                 if (area == 1)
                 {
-                    int num31 = -4;
-                    Vector3 vector28 = this.character.transform.position;
-                    float num32;
-                    vector28.x = num32 = (float)num31;
-                    Vector3 vector29;
-                    this.character.transform.position = vector29 = vector28;
+                    Vector3 characterPosition = this.character.transform.position;
+                    characterPosition.x = -4;
+                    this.character.transform.position = characterPosition;
                 }
                 if (area == 2)
                 {
-                    float num33 = 6.5f;
-                    Vector3 vector30 = this.character.transform.position;
-                    float num34;
-                    vector30.x = num34 = num33;
-                    Vector3 vector31;
-                    this.character.transform.position = vector31 = vector30;
+                    Vector3 characterPosition = this.character.transform.position;
+                    characterPosition.x = 6.5f;
+                    this.character.transform.position = characterPosition;
                 }
             }
         }
         // The Play button is 46% of the width by 18% of the height.
         if (area == 3)
         {
-            float num35 = Screen.width * 0.46f;
-            Rect rect5 = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
-            float num36;
-            rect5.width = num36 = num35;
-            Rect rect6;
-            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = rect6 = rect5;
-            float num37 = Screen.height * 0.18f;
-            Rect rect7 = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
-            float num38;
-            rect7.height = num38 = num37;
-            Rect rect8;
-            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = rect8 = rect7;
+            Rect pixelInset = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
+            pixelInset.width = Screen.width * 0.46f;
+            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
+            pixelInset = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
+            pixelInset.height = Screen.height * 0.18f;
+            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
         }
         if (area == 4)
         {
-            float num39 = Screen.width * 0.25f;
-            Rect rect9 = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
-            float num40;
-            rect9.width = num40 = num39;
-            Rect rect10;
-            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = rect10 = rect9;
-            float num41 = Screen.height * 0.52f;
-            Rect rect11 = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
-            float num42;
-            rect11.height = num42 = num41;
-            Rect rect12;
-            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = rect12 = rect11;
+            Rect pixelInset = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
+            pixelInset.width = Screen.width * 0.25f;
+            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
+            pixelInset = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
+            pixelInset.height = Screen.height * 0.52f;
+            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
         }
         if (area == 5)
         {
-            float num43 = Screen.width * 0.16f;
-            Rect rect13 = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
-            float num44;
-            rect13.width = num44 = num43;
-            Rect rect14;
-            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = rect14 = rect13;
-            float num45 = Screen.height * 0.14f;
-            Rect rect15 = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
-            float num46;
-            rect15.height = num46 = num45;
-            Rect rect16;
-            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = rect16 = rect15;
+            Rect pixelInset = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
+            pixelInset.width = Screen.width * 0.16f;
+            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
+            pixelInset = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
+            pixelInset.height = Screen.height * 0.14f;
+            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
         }
         // Areas 6, 13 and 14 share a half-width bar that is 16.5% of the height.
         if (area == 6 || area == 13 || area == 14)
         {
-            float num47 = Screen.width * 0.5f;
-            Rect rect17 = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
-            float num48;
-            rect17.width = num48 = num47;
-            Rect rect18;
-            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = rect18 = rect17;
-            float num49 = Screen.height * 0.165f;
-            Rect rect19 = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
-            float num50;
-            rect19.height = num50 = num49;
-            Rect rect20;
-            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = rect20 = rect19;
+            Rect pixelInset = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
+            pixelInset.width = Screen.width * 0.5f;
+            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
+            pixelInset = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
+            pixelInset.height = Screen.height * 0.165f;
+            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
         }
         // A volume slider is 44% by 10%. It is moved horizontally by the finger in Update, not
         // resized there.
         if (area == 7)
         {
-            float num51 = Screen.width * 0.44f;
-            Rect rect21 = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
-            float num52;
-            rect21.width = num52 = num51;
-            Rect rect22;
-            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = rect22 = rect21;
-            float num53 = Screen.height * 0.1f;
-            Rect rect23 = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
-            float num54;
-            rect23.height = num54 = num53;
-            Rect rect24;
-            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = rect24 = rect23;
+            Rect pixelInset = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
+            pixelInset.width = Screen.width * 0.44f;
+            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
+            pixelInset = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
+            pixelInset.height = Screen.height * 0.1f;
+            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
         }
         if (area == 8)
         {
-            float num55 = Screen.width * 0.27f;
-            Rect rect25 = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
-            float num56;
-            rect25.width = num56 = num55;
-            Rect rect26;
-            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = rect26 = rect25;
-            float num57 = Screen.height * 0.18f;
-            Rect rect27 = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
-            float num58;
-            rect27.height = num58 = num57;
-            Rect rect28;
-            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = rect28 = rect27;
+            Rect pixelInset = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
+            pixelInset.width = Screen.width * 0.27f;
+            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
+            pixelInset = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
+            pixelInset.height = Screen.height * 0.18f;
+            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
         }
         if (area == 9)
         {
-            float num59 = Screen.width * 0.25f;
-            Rect rect29 = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
-            float num60;
-            rect29.width = num60 = num59;
-            Rect rect30;
-            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = rect30 = rect29;
-            float num61 = Screen.height * 0.26f;
-            Rect rect31 = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
-            float num62;
-            rect31.height = num62 = num61;
-            Rect rect32;
-            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = rect32 = rect31;
+            Rect pixelInset = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
+            pixelInset.width = Screen.width * 0.25f;
+            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
+            pixelInset = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
+            pixelInset.height = Screen.height * 0.26f;
+            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
         }
         if (area == 10)
         {
-            float num63 = Screen.width * 0.2f;
-            Rect rect33 = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
-            float num64;
-            rect33.width = num64 = num63;
-            Rect rect34;
-            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = rect34 = rect33;
-            float num65 = Screen.height * 0.2f;
-            Rect rect35 = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
-            float num66;
-            rect35.height = num66 = num65;
-            Rect rect36;
-            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = rect36 = rect35;
+            Rect pixelInset = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
+            pixelInset.width = Screen.width * 0.2f;
+            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
+            pixelInset = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
+            pixelInset.height = Screen.height * 0.2f;
+            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
         }
         // The two share buttons are small squares of 14% by 20%.
         if (area == 11 || area == 12)
         {
-            float num67 = Screen.width * 0.14f;
-            Rect rect37 = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
-            float num68;
-            rect37.width = num68 = num67;
-            Rect rect38;
-            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = rect38 = rect37;
-            float num69 = Screen.height * 0.2f;
-            Rect rect39 = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
-            float num70;
-            rect39.height = num70 = num69;
-            Rect rect40;
-            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = rect40 = rect39;
+            Rect pixelInset = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
+            pixelInset.width = Screen.width * 0.14f;
+            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
+            pixelInset = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
+            pixelInset.height = Screen.height * 0.2f;
+            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
         }
     }
 
@@ -416,8 +311,6 @@ public class ControlsScript : MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        // Always true, so the comparison with press below simply tests press.
-        bool flag = true;
         int index;
         // Handles menu buttons, which is every area above 2 except the sliders.
         if (area != 7 && area > 2)
@@ -835,7 +728,7 @@ public class ControlsScript : MonoBehaviour
             if (Input.touches.Length > 0 && !noClick)
             {
                 for (index = 0; index < Input.touchCount; index++)
-                    if (this.guiTexture.HitTest((Vector3) Input.GetTouch(index).position))
+                    if (this.guiTexture.HitTest(Input.GetTouch(index).position))
                     {
                         this.character.tag = "Pressed";
                         ((SpriteRenderer) this.character.GetComponent(typeof(SpriteRenderer))).color = new Color(0.7f,
@@ -859,12 +752,9 @@ public class ControlsScript : MonoBehaviour
             // the way across whatever the resolution.
             if (area == 6)
             {
-                float num71 = 0.25f;
-                Vector3 vector32 = this.transform.position;
-                float num72;
-                vector32.x = num72 = num71;
-                Vector3 vector33;
-                this.transform.position = vector33 = vector32;
+                Vector3 position = this.transform.position;
+                position.x = 0.25f;
+                this.transform.position = position;
             }
             // Sharing fires only on the frame the Twitter button is released on stage 0. The call
             // is deferred through Invoke rather than called inline.
@@ -875,19 +765,16 @@ public class ControlsScript : MonoBehaviour
         // finger.
         if (area == 7)
         {
-            float num73 = 0.3f;
-            Vector3 vector34 = this.transform.position;
-            float num74;
-            vector34.x = num74 = num73;
-            Vector3 vector35;
-            this.transform.position = vector35 = vector34;
+            Vector3 position = this.transform.position;
+            position.x = 0.3f;
+            this.transform.position = position;
             if (Input.touches.Length > 0)
             {
                 for (index = 0; index < Input.touchCount; index++)
                 {
                     // Only a touch that begins on the slider starts a drag, so sliding onto it
                     // from elsewhere does nothing.
-                    if (this.guiTexture.HitTest((Vector3) Input.GetTouch(index).position))
+                    if (this.guiTexture.HitTest(Input.GetTouch(index).position))
                         if (Input.GetTouch(index).phase == TouchPhase.Began)
                             press = true;
                     // Any touch ending or cancelling anywhere ends the drag, even if it is a
@@ -896,19 +783,16 @@ public class ControlsScript : MonoBehaviour
                         Input.GetTouch(index).phase == TouchPhase.Ended) press = false;
                     // While dragging, every active touch in turn moves the knob, so with two
                     // fingers down the last one in the list wins.
-                    if (press == flag)
+                    if (press)
                     {
-                        this.targetPosition = (Vector3) Input.GetTouch(index).position;
+                        this.targetPosition = Input.GetTouch(index).position;
                         // Touch positions are screen pixels, so they are converted to world space
                         // before copying x. Only x is used, so the depth Z of the result doesn't
                         // matter.
                         this.targetPosition = Camera.main.ScreenToWorldPoint(this.targetPosition);
-                        float num75 = this.targetPosition.x;
-                        Vector3 vector36 = this.character.transform.position;
-                        float num76;
-                        vector36.x = num76 = num75;
-                        Vector3 vector37;
-                        this.character.transform.position = vector37 = vector36;
+                        Vector3 characterPosition = this.character.transform.position;
+                        characterPosition.x = this.targetPosition.x;
+                        this.character.transform.position = characterPosition;
                     }
                 }
             }
@@ -917,21 +801,15 @@ public class ControlsScript : MonoBehaviour
             // frame, even with no touch.
             if (!(this.character.transform.position.x >= Camera.main.transform.position.x - 2.55f))
             {
-                float num77 = Camera.main.transform.position.x - 2.55f;
-                Vector3 vector38 = this.character.transform.position;
-                float num78;
-                vector38.x = num78 = num77;
-                Vector3 vector39;
-                this.character.transform.position = vector39 = vector38;
+                Vector3 characterPosition = this.character.transform.position;
+                characterPosition.x = Camera.main.transform.position.x - 2.55f;
+                this.character.transform.position = characterPosition;
             }
             if (!(this.character.transform.position.x <= Camera.main.transform.position.x + 3.35f))
             {
-                float num79 = Camera.main.transform.position.x + 3.35f;
-                Vector3 vector40 = this.character.transform.position;
-                float num80;
-                vector40.x = num80 = num79;
-                Vector3 vector41;
-                this.character.transform.position = vector41 = vector40;
+                Vector3 characterPosition = this.character.transform.position;
+                characterPosition.x = Camera.main.transform.position.x + 3.35f;
+                this.character.transform.position = characterPosition;
             }
         }
         // Movement buttons respond only during play (stage 0). They share the same tag rules as
@@ -943,7 +821,7 @@ public class ControlsScript : MonoBehaviour
             if (Input.touches.Length > 0)
             {
                 for (index = 0; index < Input.touchCount; index++)
-                    if (this.guiTexture.HitTest((Vector3) Input.GetTouch(index).position))
+                    if (this.guiTexture.HitTest(Input.GetTouch(index).position))
                     {
                         this.character.tag = "Pressed";
                         ((SpriteRenderer) this.character.GetComponent(typeof(SpriteRenderer))).color = new Color(1, 1, 1,
