@@ -25,12 +25,12 @@ public class CostumeScript : MonoBehaviour
 	/// Guards the exit teardown on the set list so its destroys and the delayed Destroy run only
 	/// once.
 	/// </summary>
-	private bool Bool = true;
+	private bool open = true;
 	/// <summary>
 	/// Cleared on the first back press so the back button's tag is acted on only once. Escape skips
 	/// this guard.
 	/// </summary>
-	private bool Bool2 = true;
+	private bool acceptsPress = true;
 
 	/// <summary>
 	/// Sets the same values as the field initialisers. Unity may call constructors outside play
@@ -38,8 +38,8 @@ public class CostumeScript : MonoBehaviour
 	/// </summary>
 	public CostumeScript ()
 	{
-		Bool = true;
-		Bool2 = true;
+		open = true;
+		acceptsPress = true;
 	}
 
 	/// <summary>
@@ -384,14 +384,12 @@ public class CostumeScript : MonoBehaviour
 	/// </summary>
 	public virtual void Update ()
 	{
-		// Compared against Bool and Bool2 below. This is equivalent to testing them for true.
-		bool check = true;
 		if (this.name == "Costumes(Clone)") {
 			// Input.GetKey is true on every frame the key is held, unlike the back button, which
-			// counts only once through Bool2. Stage 0 marks the list for teardown at the check
-			// below.
-			if ((buttons [0].tag == "Released" && Bool2 == check) || Input.GetKey (KeyCode.Escape)) {
-				Bool2 = false;
+			// counts only once through acceptsPress. Stage 0 marks the list for teardown at the
+			// check below.
+			if ((buttons [0].tag == "Released" && acceptsPress) || Input.GetKey (KeyCode.Escape)) {
+				acceptsPress = false;
 				StaticVars.stage = 0;
 			}
 			// Selectors 1-8 map to stages 6-13 in order (1 → 6 red, 8 → 13 angel). Destroy is
@@ -436,10 +434,10 @@ public class CostumeScript : MonoBehaviour
 				Instantiate (menu, new Vector2 (0, 0), Quaternion.identity);
 				Destroy (this.gameObject);
 			}
-			// Runs only after back or Escape has cleared Bool2. The stage must not be 3, and
-			// clearing Bool makes this fire once.
-			if (StaticVars.stage != 3 && Bool == check && !Bool2) {
-				Bool = false;
+			// Runs only after back or Escape has cleared acceptsPress. The stage must not be 3,
+			// and clearing open makes this fire once.
+			if (StaticVars.stage != 3 && open && !acceptsPress) {
+				open = false;
 				// The string must match the parameterless Destroy method below. The child buttons
 				// go at once; the whole object follows 0.6 s later.
 				Invoke ("Destroy", 0.6f);
@@ -1001,8 +999,8 @@ public class CostumeScript : MonoBehaviour
 			}
 			// Back or Escape sets stage 3 and spawns the menu prefab. Because 3 is below 6, the
 			// check at the end of this method destroys this screen in the same frame.
-			if ((buttons [0].tag == "Released" && Bool2 == check) || Input.GetKey (KeyCode.Escape)) {
-				Bool2 = false;
+			if ((buttons [0].tag == "Released" && acceptsPress) || Input.GetKey (KeyCode.Escape)) {
+				acceptsPress = false;
 				StaticVars.stage = 3;
 			
 				Instantiate (menu, new Vector2 (0, 0), Quaternion.identity);

@@ -4,7 +4,7 @@ public class EnemyAIScript : UnityEngine.MonoBehaviour
     private float sp;
     private float sp2;
     private float sp3;
-    private bool @bool;
+    private bool spinningBack;
     public virtual void Start()
     {
         // The int overload of Random.Range excludes its upper bound, so sp is 10 to 13 and sp2 is
@@ -28,7 +28,7 @@ public class EnemyAIScript : UnityEngine.MonoBehaviour
                 {
                     if (this.transform.position.y >= -4f)
                     {
-                        this.@bool = false;
+                        this.spinningBack = false;
                     }
                 }
             }
@@ -37,14 +37,14 @@ public class EnemyAIScript : UnityEngine.MonoBehaviour
                 UnityEngine.Vector2 velocity = this.rigidbody2D.velocity;
                 velocity.y = this.sp;
                 this.rigidbody2D.velocity = velocity;
-                this.@bool = true;
+                this.spinningBack = true;
             }
             // Horizontal velocity is written every frame, so physics never keeps any other x
             // motion.
             UnityEngine.Vector2 velocity2 = this.rigidbody2D.velocity;
             velocity2.x = -this.sp2;
             this.rigidbody2D.velocity = velocity2;
-            if (!this.@bool)
+            if (!this.spinningBack)
             {
                 this.transform.Rotate(UnityEngine.Vector3.forward);
             }

@@ -34,7 +34,7 @@ public class PauseButtonsScript : MonoBehaviour
 	}
 
 	public void Update()
-	{ bool sfdsdf = true;
+	{
 		float px = Camera.main.transform.position.x;
 
 		// The overlay follows the camera horizontally so it stays centred while the level scrolls.
@@ -82,7 +82,7 @@ public class PauseButtonsScript : MonoBehaviour
 		// Resuming (timeScale back to 1, from any source) starts the slide-out, and it never
 		// returns to slide-in.
 		if(Time.timeScale == 1) toggle = true;
-		if(toggle == sfdsdf)
+		if(toggle)
 		{
 			if(bounce < 6 && bounce < 5.999f)
 			{

@@ -59,12 +59,12 @@ public class PlayScript : MonoBehaviour
     /// <summary>
     /// Stays true until the exit branch has run once, so the teardown is scheduled only one time.
     /// </summary>
-    private bool @bool = true;
+    private bool open = true;
     /// <summary>
     /// Cleared by the first button or Escape press, so later frames with a "Released" tag do not
     /// run a second action.
     /// </summary>
-    private bool bool2 = true;
+    private bool acceptsPress = true;
 
     /// <summary>
     /// Slots 5 to 9 start hidden and are shown 0.2 s later by Ins.
@@ -84,8 +84,6 @@ public class PlayScript : MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        // Used as the literal true in the guard comparisons below.
-        var flag = true;
         // Only the last four digits of a score are shown. Example with 4709: p1 = 4709 - 470*10 =
         // 9.
         this.p1 = PlayerPrefs.GetInt("easyHS") - Mathf.FloorToInt(PlayerPrefs.GetInt("easyHS") / 10) * 10;
@@ -288,50 +286,50 @@ public class PlayScript : MonoBehaviour
         ((SpriteRenderer) this.buttons[40].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.t14];
         ((SpriteRenderer) this.buttons[0x27].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.t15];
         ((SpriteRenderer) this.buttons[0x26].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.t16];
-        // Escape is read with GetKey and is not gated by bool2. Setting stage to 0 is what
+        // Escape is read with GetKey and is not gated by acceptsPress. Setting stage to 0 is what
         // triggers the exit branch further down in this same frame.
-        if ((((this.buttons[0].tag == "Released") && (this.bool2 == flag)) || Input.GetKey(KeyCode.Escape)))
+        if ((((this.buttons[0].tag == "Released") && this.acceptsPress) || Input.GetKey(KeyCode.Escape)))
         {
-            this.bool2 = false;
+            this.acceptsPress = false;
             StaticVars.stage = 0;
         }
         // The level buttons also set stage to 0, so the screen tears itself down while scene 2
         // loads.
-        if (((this.buttons[1].tag == "Released") && (this.bool2 == flag)))
+        if (((this.buttons[1].tag == "Released") && this.acceptsPress))
         {
-            this.bool2 = false;
+            this.acceptsPress = false;
             StaticVars.stage = 0;
             Application.LoadLevel(2);
             // Values 0 to 3 are easy, normal, hard and extra hard, matching the button order 1 to
             // 4.
             StaticVars.difficulty = 0;
         }
-        if (((this.buttons[2].tag == "Released") && (this.bool2 == flag)))
+        if (((this.buttons[2].tag == "Released") && this.acceptsPress))
         {
-            this.bool2 = false;
+            this.acceptsPress = false;
             StaticVars.stage = 0;
             Application.LoadLevel(2);
             StaticVars.difficulty = 1;
         }
-        if (((this.buttons[3].tag == "Released") && (this.bool2 == flag)))
+        if (((this.buttons[3].tag == "Released") && this.acceptsPress))
         {
-            this.bool2 = false;
+            this.acceptsPress = false;
             StaticVars.stage = 0;
             Application.LoadLevel(2);
             StaticVars.difficulty = 2;
         }
-        if (((this.buttons[4].tag == "Released") && (this.bool2 == flag)))
+        if (((this.buttons[4].tag == "Released") && this.acceptsPress))
         {
-            this.bool2 = false;
+            this.acceptsPress = false;
             StaticVars.stage = 0;
             Application.LoadLevel(2);
             StaticVars.difficulty = 3;
         }
         // Any stage other than 1 closes the screen. This runs once: it destroys slots 5 to 9 at
         // once and destroys this object 0.6 s later.
-        if ((StaticVars.stage != 1) && (this.@bool == flag))
+        if ((StaticVars.stage != 1) && this.open)
         {
-            this.@bool = false;
+            this.open = false;
             Invoke("Destroy", 0.6f);
             UnityEngine.Object.Destroy(this.buttons[5].gameObject);
             UnityEngine.Object.Destroy(this.buttons[6].gameObject);

@@ -32,7 +32,7 @@ public class TextScript : MonoBehaviour
     /// Set on the first stage-1 frame so the running total and records are written only once, even
     /// though Update keeps running.
     /// </summary>
-    private bool boN = false;
+    private bool saved = false;
     
     public virtual void Update()
     {
@@ -249,9 +249,9 @@ public class TextScript : MonoBehaviour
 			// Score rebuilt from its digits, e.g. p4=1, p3=2, p2=3, units 4 gives 1234.
 			total = StaticVars.playPoints + p2 * 10 + p3 * 100 + p4 * 1000;
 
-            if (!boN)
+            if (!saved)
             {
-                boN = true;
+                saved = true;
 				// A missing PlayerPrefs key reads as 0, so the first round starts the running
 				// total and every record from zero.
 				PlayerPrefs.SetInt("totalPoints", (PlayerPrefs.GetInt("totalPoints") + total));

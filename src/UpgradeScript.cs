@@ -11,8 +11,8 @@ public class UpgradeScript : MonoBehaviour
 
 	public GameObject[] buttons;
 	public Sprite[] sprs;
-	private bool 	Bool = true;
-	private bool 	bool2		= true;
+	private bool 	open = true;
+	private bool 	acceptsPress		= true;
 
 	public void Start()
 	{
@@ -31,12 +31,11 @@ public class UpgradeScript : MonoBehaviour
 
 	public void Update () 
 	{
-		bool sfdsdf = true;
-		// && binds tighter than ||, so Escape sets the stage even after bool2 has been cleared.
-		// Only the button path is limited to a single use.
-		if(buttons[0].tag == "Released" && bool2 == sfdsdf || Input.GetKey(KeyCode.Escape))
+		// && binds tighter than ||, so Escape sets the stage even after acceptsPress has been
+		// cleared. Only the button path is limited to a single use.
+		if(buttons[0].tag == "Released" && acceptsPress || Input.GetKey(KeyCode.Escape))
 		{
-			bool2 = false;
+			acceptsPress = false;
 			StaticVars.stage = 0; 
 		}
 		
@@ -352,11 +351,11 @@ public class UpgradeScript : MonoBehaviour
 		
 		
 		
-		// Any stage other than 2 closes the shop. Bool makes this run once: the intro elements go
-		// at once, and the whole shop object goes 0.6 s later.
-		if(StaticVars.stage != 2 && Bool == sfdsdf)
+		// Any stage other than 2 closes the shop. Clearing open makes this run once: the intro
+		// elements go at once, and the whole shop object goes 0.6 s later.
+		if(StaticVars.stage != 2 && open)
 		{
-			Bool = false;
+			open = false;
 			// This resolves by name to the parameterless Destroy() below, not to Object.Destroy.
 			Invoke("Destroy", 0.6f);
 			Destroy (buttons [7].gameObject);
