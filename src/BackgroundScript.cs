@@ -23,9 +23,7 @@ public class BackgroundScript : MonoBehaviour {
         this.r3 = Random.Range(200, 255);
         this.transform.localScale = new Vector2(this.r, this.r);
         // Depth is 7.6 plus the scale, so larger sprites sit farther back.
-        var newPosition = new Vector3(this.transform.position.x, this.transform.position.y, 7.6f + this.r);
-        var target = this.transform;
-        target.position = newPosition;
+        this.transform.position = new Vector3(this.transform.position.x, this.transform.position.y, 7.6f + this.r);
         ((SpriteRenderer)this.GetComponent(typeof(SpriteRenderer))).color = new Color32((byte)(this.r3), (byte)(this.r3), (byte)(this.r3), 255);
     }
 
@@ -34,15 +32,11 @@ public class BackgroundScript : MonoBehaviour {
         // 0.5 per frame becomes 0.25.
         if (Time.timeScale == 1f)
         {
-            var newPosition = new Vector3(this.transform.position.x + this.r2, this.transform.position.y, this.transform.position.z);
-            var target = this.transform;
-            target.position = newPosition;
+            this.transform.position = new Vector3(this.transform.position.x + this.r2, this.transform.position.y, this.transform.position.z);
         }
         else
         {
-            var newPosition = new Vector3(this.transform.position.x + (this.r2 / 2), this.transform.position.y, this.transform.position.z);
-            var target = this.transform;
-            target.position = newPosition;
+            this.transform.position = new Vector3(this.transform.position.x + (this.r2 / 2), this.transform.position.y, this.transform.position.z);
         }
         // The sprite is removed once it is 12 units behind the camera. One that drifts faster than
         // the camera stays ahead of it until the scene ends; nothing spawns more of them.

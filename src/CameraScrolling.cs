@@ -43,19 +43,15 @@ public class CameraScrolling : MonoBehaviour {
 
     public virtual void Update () {
         // Re-rolls the particle settings of ins[3] every frame.
-        var speedTarget = (((ParticleSystem)this.ins[3].GetComponent(typeof(ParticleSystem))));
-        speedTarget.startSpeed = Random.Range(0f, 4f);
-        var sizeTarget = (((ParticleSystem)this.ins[3].GetComponent(typeof(ParticleSystem))));
-        sizeTarget.startSize = Random.Range(0.8f, 1.2f);
+        ((ParticleSystem)this.ins[3].GetComponent(typeof(ParticleSystem))).startSpeed = Random.Range(0f, 4f);
+        ((ParticleSystem)this.ins[3].GetComponent(typeof(ParticleSystem))).startSize = Random.Range(0.8f, 1.2f);
         // The size just rolled is always at least 0.8, so the final size each frame falls in 0.2
         // to 2.
         if (((ParticleSystem)this.ins[3].GetComponent(typeof(ParticleSystem))).startSize >= 0.8f)
         {
-            var resizeTarget = (((ParticleSystem)this.ins[3].GetComponent(typeof(ParticleSystem))));
-            resizeTarget.startSize = Random.Range(0.2f, 2f);
+            ((ParticleSystem)this.ins[3].GetComponent(typeof(ParticleSystem))).startSize = Random.Range(0.2f, 2f);
         }
-        var colorTarget = (((ParticleSystem)this.ins[3].GetComponent(typeof(ParticleSystem))));
-        colorTarget.startColor = new Color(Random.Range(0.4f, 0.6f), Random.Range(0.4f, 0.6f), 1, 1);
+        ((ParticleSystem)this.ins[3].GetComponent(typeof(ParticleSystem))).startColor = new Color(Random.Range(0.4f, 0.6f), Random.Range(0.4f, 0.6f), 1, 1);
         // This runs only once, on the first frame the speed has reached zero. It halves the time
         // scale and spawns ins[0] and ins[1].
         if (this.startSpeed == 0 && this.do1nce == true)
@@ -67,9 +63,7 @@ public class CameraScrolling : MonoBehaviour {
         }
         if (!this.isPaused)
         {
-            var newPosition = new Vector3(this.transform.position.x + this.startSpeed, this.transform.position.y, this.transform.position.z);
-            var target = this.transform;
-            target.position = newPosition;
+            this.transform.position = new Vector3(this.transform.position.x + this.startSpeed, this.transform.position.y, this.transform.position.z);
             // The snap to zero is checked before the decay, so 0.0105 decays to about 0.00998 and
             // is set to 0 on the next frame.
             if (this.player == null)

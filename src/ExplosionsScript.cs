@@ -24,7 +24,7 @@ public class ExplosionsScript : UnityEngine.MonoBehaviour
         }
         if (this.type == 0)
         {
-            this.transform.Rotate(UnityEngine.Vector3.forward * (float)UnityEngine.Random.Range(0, 360));
+            this.transform.Rotate(UnityEngine.Vector3.forward * UnityEngine.Random.Range(0, 360));
         }
         if (this.type == 0)
         {

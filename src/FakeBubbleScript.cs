@@ -10,7 +10,7 @@ public class FakeBubbleScript : UnityEngine.MonoBehaviour
         // Only objects not named with the Fake Bubble clone suffix get a random rotation.
         if (this.name != "Fake Bubble(Clone)")
         {
-            this.transform.Rotate(UnityEngine.Vector3.forward * (float)UnityEngine.Random.Range(0, 360));
+            this.transform.Rotate(UnityEngine.Vector3.forward * UnityEngine.Random.Range(0, 360));
         }
     }
     public virtual void Update()

@@ -41,13 +41,13 @@ public class HomeScript : MonoBehaviour
     /// </summary>
     void Update()
     {
-        ((ParticleSystem)((GameObject)buttons[3]).GetComponent(typeof(ParticleSystem))).startSpeed = Random.Range(2.0f, 4.0f);
-        ((ParticleSystem)((GameObject)buttons[3]).GetComponent(typeof(ParticleSystem))).startSize = Random.Range(0.8f, 1.2f);
+        ((ParticleSystem)buttons[3].GetComponent(typeof(ParticleSystem))).startSpeed = Random.Range(2.0f, 4.0f);
+        ((ParticleSystem)buttons[3].GetComponent(typeof(ParticleSystem))).startSize = Random.Range(0.8f, 1.2f);
 
-        if (((ParticleSystem)((GameObject)buttons[3]).GetComponent(typeof(ParticleSystem))).startSize >= 0.8f)
-            ((ParticleSystem)((GameObject)buttons[3]).GetComponent(typeof(ParticleSystem))).startSize = Random.Range(0.2f, 2.0f);
+        if (((ParticleSystem)buttons[3].GetComponent(typeof(ParticleSystem))).startSize >= 0.8f)
+            ((ParticleSystem)buttons[3].GetComponent(typeof(ParticleSystem))).startSize = Random.Range(0.2f, 2.0f);
 
-        ((ParticleSystem)((GameObject)buttons[3]).GetComponent(typeof(ParticleSystem))).startColor = new Color(Random.Range(0.4f, 0.6f), Random.Range(0.4f,0.6f), 1, 1);
+        ((ParticleSystem)buttons[3].GetComponent(typeof(ParticleSystem))).startColor = new Color(Random.Range(0.4f, 0.6f), Random.Range(0.4f,0.6f), 1, 1);
 
         // Bubble bands. Each band is a range of the stored total with a chance per frame to fire,
         // and the chance grows from 3% up to 40% as the total rises. A total of 0 matches no band.
@@ -224,12 +224,12 @@ public class HomeScript : MonoBehaviour
         p5 = (PlayerPrefs.GetInt("totalPoints") - Mathf.FloorToInt(PlayerPrefs.GetInt("totalPoints") / 100000) * 100000 - p1 - p2 - p3 - p4) / 10000;
         p6 = (PlayerPrefs.GetInt("totalPoints") - Mathf.FloorToInt(PlayerPrefs.GetInt("totalPoints") / 1000000) * 1000000 - p1 - p2 - p3 - p4 - p5) / 100000;
 
-        ((SpriteRenderer)((GameObject)buttons[9]).GetComponent(typeof(SpriteRenderer))).sprite = sprs[p1];
-        ((SpriteRenderer)((GameObject)buttons[8]).GetComponent(typeof(SpriteRenderer))).sprite = sprs[p2];
-        ((SpriteRenderer)((GameObject)buttons[7]).GetComponent(typeof(SpriteRenderer))).sprite = sprs[p3];
-        ((SpriteRenderer)((GameObject)buttons[6]).GetComponent(typeof(SpriteRenderer))).sprite = sprs[p4];
-        ((SpriteRenderer)((GameObject)buttons[5]).GetComponent(typeof(SpriteRenderer))).sprite = sprs[p5];
-        ((SpriteRenderer)((GameObject)buttons[4]).GetComponent(typeof(SpriteRenderer))).sprite = sprs[p6];
+        ((SpriteRenderer)buttons[9].GetComponent(typeof(SpriteRenderer))).sprite = sprs[p1];
+        ((SpriteRenderer)buttons[8].GetComponent(typeof(SpriteRenderer))).sprite = sprs[p2];
+        ((SpriteRenderer)buttons[7].GetComponent(typeof(SpriteRenderer))).sprite = sprs[p3];
+        ((SpriteRenderer)buttons[6].GetComponent(typeof(SpriteRenderer))).sprite = sprs[p4];
+        ((SpriteRenderer)buttons[5].GetComponent(typeof(SpriteRenderer))).sprite = sprs[p5];
+        ((SpriteRenderer)buttons[4].GetComponent(typeof(SpriteRenderer))).sprite = sprs[p6];
 
         // The leading-zero blocks below run from the widest number to the narrowest. Each block
         // blanks one more leading digit and re-centres the digits that remain, and a later block
@@ -239,30 +239,25 @@ public class HomeScript : MonoBehaviour
         // layout.
         if (p6 == 0)
         {
-            ((SpriteRenderer)((GameObject)buttons[4]).GetComponent(typeof(SpriteRenderer))).sprite = null;
-            float _xPos = -0.8f;
+            ((SpriteRenderer)buttons[4].GetComponent(typeof(SpriteRenderer))).sprite = null;
             Vector3 _tempPos = buttons[5].transform.position;
-            _tempPos.x = _xPos;
+            _tempPos.x = -0.8f;
             buttons[5].transform.position = _tempPos;
 
-            _xPos = -0.4f;
             _tempPos = buttons[6].transform.position;
-            _tempPos.x = _xPos;
+            _tempPos.x = -0.4f;
             buttons[6].transform.position = _tempPos;
 
-            _xPos = 0f;
             _tempPos = buttons[7].transform.position;
-            _tempPos.x = _xPos;
+            _tempPos.x = 0f;
             buttons[7].transform.position = _tempPos;
 
-            _xPos = 0.4f;
             _tempPos = buttons[8].transform.position;
-            _tempPos.x = _xPos;
+            _tempPos.x = 0.4f;
             buttons[8].transform.position = _tempPos;
 
-            _xPos = 0.8f;
             _tempPos = buttons[9].transform.position;
-            _tempPos.x = _xPos;
+            _tempPos.x = 0.8f;
             buttons[9].transform.position = _tempPos;
         }
 
@@ -270,58 +265,49 @@ public class HomeScript : MonoBehaviour
         // 42: the p3 block runs last and places the 4 at -0.2 and the 2 at 0.2.
         if (p6 == 0 && p5 == 0)
         {
-            ((SpriteRenderer)((GameObject)buttons[5]).GetComponent(typeof(SpriteRenderer))).sprite = null;
-            float _xPos = -0.6f;
+            ((SpriteRenderer)buttons[5].GetComponent(typeof(SpriteRenderer))).sprite = null;
             Vector3 _tempPos = buttons[6].transform.position;
-            _tempPos.x = _xPos;
+            _tempPos.x = -0.6f;
             buttons[6].transform.position = _tempPos;
 
-            _xPos = -0.2f;
             _tempPos = buttons[7].transform.position;
-            _tempPos.x = _xPos;
+            _tempPos.x = -0.2f;
             buttons[7].transform.position = _tempPos;
 
-            _xPos = 0.2f;
             _tempPos = buttons[8].transform.position;
-            _tempPos.x = _xPos;
+            _tempPos.x = 0.2f;
             buttons[8].transform.position = _tempPos;
 
-            _xPos = 0.6f;
             _tempPos = buttons[9].transform.position;
-            _tempPos.x = _xPos;
+            _tempPos.x = 0.6f;
             buttons[9].transform.position = _tempPos;
         }
 
         if (p6 == 0 && p5 == 0 && p4 == 0)
         {
-            ((SpriteRenderer)((GameObject)buttons[6]).GetComponent(typeof(SpriteRenderer))).sprite = null;
-            float _xPos = -0.4f;
+            ((SpriteRenderer)buttons[6].GetComponent(typeof(SpriteRenderer))).sprite = null;
             Vector3 _tempPos = buttons[7].transform.position;
-            _tempPos.x = _xPos;
+            _tempPos.x = -0.4f;
             buttons[7].transform.position = _tempPos;
 
-            _xPos = 0f;
             _tempPos = buttons[8].transform.position;
-            _tempPos.x = _xPos;
+            _tempPos.x = 0f;
             buttons[8].transform.position = _tempPos;
 
-            _xPos = 0.4f;
             _tempPos = buttons[9].transform.position;
-            _tempPos.x = _xPos;
+            _tempPos.x = 0.4f;
             buttons[9].transform.position = _tempPos;
         }
 
         if (p6 == 0 && p5 == 0 && p4 == 0 && p3 == 0)
         {
-            ((SpriteRenderer)((GameObject)buttons[7]).GetComponent(typeof(SpriteRenderer))).sprite = null;
-            float _xPos = -0.2f;
+            ((SpriteRenderer)buttons[7].GetComponent(typeof(SpriteRenderer))).sprite = null;
             Vector3 _tempPos = buttons[8].transform.position;
-            _tempPos.x = _xPos;
+            _tempPos.x = -0.2f;
             buttons[8].transform.position = _tempPos;
 
-            _xPos = 0.2f;
             _tempPos = buttons[9].transform.position;
-            _tempPos.x = _xPos;
+            _tempPos.x = 0.2f;
             buttons[9].transform.position = _tempPos;
         }
 
@@ -329,10 +315,9 @@ public class HomeScript : MonoBehaviour
         // sprs[0], because buttons[9] is never blanked.
         if (p6 == 0 && p5 == 0 && p4 == 0 && p3 == 0 && p2 == 0)
         {
-            ((SpriteRenderer)((GameObject)buttons[8]).GetComponent(typeof(SpriteRenderer))).sprite = null;
-            float _xPos = 0;
+            ((SpriteRenderer)buttons[8].GetComponent(typeof(SpriteRenderer))).sprite = null;
             Vector3 _tempPos = buttons[9].transform.position;
-            _tempPos.x = _xPos;
+            _tempPos.x = 0;
             buttons[9].transform.position = _tempPos;
         }
 
@@ -365,17 +350,15 @@ public class HomeScript : MonoBehaviour
         {
             if (Camera.main.transform.position.y < 0)
             {
-                float _yPos = Camera.main.transform.position.y + 0.6f;
                 Vector3 _tempPos = Camera.main.transform.position;
-                _tempPos.y = _yPos;
+                _tempPos.y = Camera.main.transform.position.y + 0.6f;
                 Camera.main.transform.position = _tempPos;
             }
             if (Camera.main.transform.position.y > 0)
             {
                 // Snaps back to the home view after the 0.6 step overshoots it.
-                int _yPos = 0;
                 Vector3 _tempPos = Camera.main.transform.position;
-                _tempPos.y = _yPos;
+                _tempPos.y = 0;
                 Camera.main.transform.position = _tempPos;
             }
         }
@@ -383,17 +366,15 @@ public class HomeScript : MonoBehaviour
         {
             if (Camera.main.transform.position.y > -10)
             {
-                float _yPos = Camera.main.transform.position.y - 0.6f;
                 Vector3 _tempPos = Camera.main.transform.position;
-                _tempPos.y = _yPos;
+                _tempPos.y = Camera.main.transform.position.y - 0.6f;
                 Camera.main.transform.position = _tempPos;
             }
             if (Camera.main.transform.position.y < -10)
             {
                 // Snaps to the menu view after the step overshoots -10.
-                int _yPos = -10;
                 Vector3 _tempPos = Camera.main.transform.position;
-                _tempPos.y = _yPos;
+                _tempPos.y = -10;
                 Camera.main.transform.position = _tempPos;
             }
         }
