@@ -94,17 +94,17 @@ public class PlayScript : MonoBehaviour
         // Example with 4709: p4 = (4709 - 0 - 9 - 0 - 700) / 1000 = 4. A score of 12345 shows as
         // 2345.
         this.p4 = (PlayerPrefs.GetInt("easyHS") - Mathf.FloorToInt(PlayerPrefs.GetInt("easyHS") / 10000) * 10000 - this.p1 - this.p2 - this.p3) / 1000;
-        ((SpriteRenderer) this.buttons[0x0d].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.p1];
-        ((SpriteRenderer) this.buttons[0x0c].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.p2];
-        ((SpriteRenderer) this.buttons[0x0b].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.p3];
-        ((SpriteRenderer) this.buttons[0x0a].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.p4];
+        ((SpriteRenderer) this.buttons[13].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.p1];
+        ((SpriteRenderer) this.buttons[12].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.p2];
+        ((SpriteRenderer) this.buttons[11].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.p3];
+        ((SpriteRenderer) this.buttons[10].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.p4];
         // Leading zeros are hidden and the digits that remain are re-centred on the level button's
         // x. The three checks run in order and each later one overrides the positions set before
         // it. Three digits sit at -0.4, 0 and +0.4, two digits at -0.2 and +0.2, and one digit at
         // the centre. A four-digit score keeps the positions set in the scene.
         if (this.p4 == 0)
         {
-            ((SpriteRenderer) this.buttons[0x0a].GetComponent(typeof(SpriteRenderer))).sprite = null;
+            ((SpriteRenderer) this.buttons[10].GetComponent(typeof(SpriteRenderer))).sprite = null;
             Vector3 position = this.buttons[11].transform.position;
             position.x = this.buttons[1].transform.position.x - 0.4f;
             this.buttons[11].transform.position = position;
@@ -119,7 +119,7 @@ public class PlayScript : MonoBehaviour
         // centre.
         if ((this.p4 == 0) && (this.p3 == 0))
         {
-            ((SpriteRenderer) this.buttons[0x0b].GetComponent(typeof(SpriteRenderer))).sprite = null;
+            ((SpriteRenderer) this.buttons[11].GetComponent(typeof(SpriteRenderer))).sprite = null;
             Vector3 position = this.buttons[12].transform.position;
             position.x = this.buttons[1].transform.position.x - 0.2f;
             this.buttons[12].transform.position = position;
@@ -130,7 +130,7 @@ public class PlayScript : MonoBehaviour
         // A score of 0 still shows a single "0", because the ones digit is never hidden.
         if (((this.p4 == 0) && (this.p3 == 0)) && (this.p2 == 0))
         {
-            ((SpriteRenderer) this.buttons[0x0c].GetComponent(typeof(SpriteRenderer))).sprite = null;
+            ((SpriteRenderer) this.buttons[12].GetComponent(typeof(SpriteRenderer))).sprite = null;
             Vector3 position = this.buttons[13].transform.position;
             position.x = this.buttons[1].transform.position.x;
             this.buttons[13].transform.position = position;
@@ -140,8 +140,8 @@ public class PlayScript : MonoBehaviour
         this.p6 = (PlayerPrefs.GetInt("normalHS") - Mathf.FloorToInt(PlayerPrefs.GetInt("normalHS") / 100) * 100 - this.p5) / 10;
         this.p7 = (PlayerPrefs.GetInt("normalHS") - Mathf.FloorToInt(PlayerPrefs.GetInt("normalHS") / 1000) * 1000 - this.p5 - this.p6) / 100;
         this.p8 = (PlayerPrefs.GetInt("normalHS") - Mathf.FloorToInt(PlayerPrefs.GetInt("normalHS") / 10000) * 10000 - this.p5 - this.p6 - this.p7) / 1000;
-        ((SpriteRenderer) this.buttons[0x11].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.p5];
-        ((SpriteRenderer) this.buttons[0x10].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.p6];
+        ((SpriteRenderer) this.buttons[17].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.p5];
+        ((SpriteRenderer) this.buttons[16].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.p6];
         ((SpriteRenderer) this.buttons[15].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.p7];
         ((SpriteRenderer) this.buttons[14].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.p8];
         if (this.p8 == 0)
@@ -150,107 +150,107 @@ public class PlayScript : MonoBehaviour
             Vector3 position = this.buttons[15].transform.position;
             position.x = this.buttons[2].transform.position.x - 0.4f;
             this.buttons[15].transform.position = position;
-            position = this.buttons[0x10].transform.position;
+            position = this.buttons[16].transform.position;
             position.x = this.buttons[2].transform.position.x;
-            this.buttons[0x10].transform.position = position;
-            position = this.buttons[0x11].transform.position;
+            this.buttons[16].transform.position = position;
+            position = this.buttons[17].transform.position;
             position.x = this.buttons[2].transform.position.x + 0.4f;
-            this.buttons[0x11].transform.position = position;
+            this.buttons[17].transform.position = position;
         }
         if ((this.p8 == 0) && (this.p7 == 0))
         {
             ((SpriteRenderer) this.buttons[15].GetComponent(typeof(SpriteRenderer))).sprite = null;
-            Vector3 position = this.buttons[0x10].transform.position;
+            Vector3 position = this.buttons[16].transform.position;
             position.x = this.buttons[2].transform.position.x - 0.2f;
-            this.buttons[0x10].transform.position = position;
-            position = this.buttons[0x11].transform.position;
+            this.buttons[16].transform.position = position;
+            position = this.buttons[17].transform.position;
             position.x = this.buttons[2].transform.position.x + 0.2f;
-            this.buttons[0x11].transform.position = position;
+            this.buttons[17].transform.position = position;
         }
         if (((this.p8 == 0) && (this.p7 == 0)) && (this.p6 == 0))
         {
-            ((SpriteRenderer) this.buttons[0x10].GetComponent(typeof(SpriteRenderer))).sprite = null;
-            Vector3 position = this.buttons[0x11].transform.position;
+            ((SpriteRenderer) this.buttons[16].GetComponent(typeof(SpriteRenderer))).sprite = null;
+            Vector3 position = this.buttons[17].transform.position;
             position.x = this.buttons[2].transform.position.x;
-            this.buttons[0x11].transform.position = position;
+            this.buttons[17].transform.position = position;
         }
         // Same as above, around button 3.
         this.p9 = PlayerPrefs.GetInt("hardHS") - Mathf.FloorToInt(PlayerPrefs.GetInt("hardHS") / 10) * 10;
         this.p10 = (PlayerPrefs.GetInt("hardHS") - Mathf.FloorToInt(PlayerPrefs.GetInt("hardHS") / 100) * 100 - this.p9) / 10;
         this.p11 = (PlayerPrefs.GetInt("hardHS") - Mathf.FloorToInt(PlayerPrefs.GetInt("hardHS") / 1000) * 1000 - this.p9 - this.p10) / 100;
         this.p12 = (PlayerPrefs.GetInt("hardHS") - Mathf.FloorToInt(PlayerPrefs.GetInt("hardHS") / 10000) * 10000 - this.p9 - this.p10 - this.p11) / 1000;
-        ((SpriteRenderer) this.buttons[0x15].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.p9];
+        ((SpriteRenderer) this.buttons[21].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.p9];
         ((SpriteRenderer) this.buttons[20].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.p10];
-        ((SpriteRenderer) this.buttons[0x13].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.p11];
-        ((SpriteRenderer) this.buttons[0x12].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.p12];
+        ((SpriteRenderer) this.buttons[19].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.p11];
+        ((SpriteRenderer) this.buttons[18].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.p12];
         if (this.p12 == 0)
         {
-            ((SpriteRenderer) this.buttons[0x12].GetComponent(typeof(SpriteRenderer))).sprite = null;
-            Vector3 position = this.buttons[0x13].transform.position;
+            ((SpriteRenderer) this.buttons[18].GetComponent(typeof(SpriteRenderer))).sprite = null;
+            Vector3 position = this.buttons[19].transform.position;
             position.x = this.buttons[3].transform.position.x - 0.4f;
-            this.buttons[0x13].transform.position = position;
+            this.buttons[19].transform.position = position;
             position = this.buttons[20].transform.position;
             position.x = this.buttons[3].transform.position.x;
             this.buttons[20].transform.position = position;
-            position = this.buttons[0x15].transform.position;
+            position = this.buttons[21].transform.position;
             position.x = this.buttons[3].transform.position.x + 0.4f;
-            this.buttons[0x15].transform.position = position;
+            this.buttons[21].transform.position = position;
         }
         if ((this.p12 == 0) && (this.p11 == 0))
         {
-            ((SpriteRenderer) this.buttons[0x13].GetComponent(typeof(SpriteRenderer))).sprite = null;
+            ((SpriteRenderer) this.buttons[19].GetComponent(typeof(SpriteRenderer))).sprite = null;
             Vector3 position = this.buttons[20].transform.position;
             position.x = this.buttons[3].transform.position.x - 0.2f;
             this.buttons[20].transform.position = position;
-            position = this.buttons[0x15].transform.position;
+            position = this.buttons[21].transform.position;
             position.x = this.buttons[3].transform.position.x + 0.2f;
-            this.buttons[0x15].transform.position = position;
+            this.buttons[21].transform.position = position;
         }
         if (((this.p12 == 0) && (this.p11 == 0)) && (this.p10 == 0))
         {
             ((SpriteRenderer) this.buttons[20].GetComponent(typeof(SpriteRenderer))).sprite = null;
-            Vector3 position = this.buttons[0x15].transform.position;
+            Vector3 position = this.buttons[21].transform.position;
             position.x = this.buttons[3].transform.position.x;
-            this.buttons[0x15].transform.position = position;
+            this.buttons[21].transform.position = position;
         }
         // Same as above, around button 4.
         this.p13 = PlayerPrefs.GetInt("extraHardHS") - Mathf.FloorToInt(PlayerPrefs.GetInt("extraHardHS") / 10) * 10;
         this.p14 = (PlayerPrefs.GetInt("extraHardHS") - Mathf.FloorToInt(PlayerPrefs.GetInt("extraHardHS") / 100) * 100 - this.p13) / 10;
         this.p15 = (PlayerPrefs.GetInt("extraHardHS") - Mathf.FloorToInt(PlayerPrefs.GetInt("extraHardHS") / 1000) * 1000 - this.p13 - this.p14) / 100;
         this.p16 = (PlayerPrefs.GetInt("extraHardHS") - Mathf.FloorToInt(PlayerPrefs.GetInt("extraHardHS") / 10000) * 10000 - this.p13 - this.p14 - this.p15) / 1000;
-        ((SpriteRenderer) this.buttons[0x19].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.p13];
-        ((SpriteRenderer) this.buttons[0x18].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.p14];
-        ((SpriteRenderer) this.buttons[0x17].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.p15];
-        ((SpriteRenderer) this.buttons[0x16].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.p16];
+        ((SpriteRenderer) this.buttons[25].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.p13];
+        ((SpriteRenderer) this.buttons[24].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.p14];
+        ((SpriteRenderer) this.buttons[23].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.p15];
+        ((SpriteRenderer) this.buttons[22].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.p16];
         if (this.p16 == 0)
         {
-            ((SpriteRenderer) this.buttons[0x16].GetComponent(typeof(SpriteRenderer))).sprite = null;
-            Vector3 position = this.buttons[0x17].transform.position;
+            ((SpriteRenderer) this.buttons[22].GetComponent(typeof(SpriteRenderer))).sprite = null;
+            Vector3 position = this.buttons[23].transform.position;
             position.x = this.buttons[4].transform.position.x - 0.4f;
-            this.buttons[0x17].transform.position = position;
-            position = this.buttons[0x18].transform.position;
+            this.buttons[23].transform.position = position;
+            position = this.buttons[24].transform.position;
             position.x = this.buttons[4].transform.position.x;
-            this.buttons[0x18].transform.position = position;
-            position = this.buttons[0x19].transform.position;
+            this.buttons[24].transform.position = position;
+            position = this.buttons[25].transform.position;
             position.x = this.buttons[4].transform.position.x + 0.4f;
-            this.buttons[0x19].transform.position = position;
+            this.buttons[25].transform.position = position;
         }
         if ((this.p16 == 0) && (this.p15 == 0))
         {
-            ((SpriteRenderer) this.buttons[0x17].GetComponent(typeof(SpriteRenderer))).sprite = null;
-            Vector3 position = this.buttons[0x18].transform.position;
+            ((SpriteRenderer) this.buttons[23].GetComponent(typeof(SpriteRenderer))).sprite = null;
+            Vector3 position = this.buttons[24].transform.position;
             position.x = this.buttons[4].transform.position.x - 0.2f;
-            this.buttons[0x18].transform.position = position;
-            position = this.buttons[0x19].transform.position;
+            this.buttons[24].transform.position = position;
+            position = this.buttons[25].transform.position;
             position.x = this.buttons[4].transform.position.x + 0.2f;
-            this.buttons[0x19].transform.position = position;
+            this.buttons[25].transform.position = position;
         }
         if (((this.p16 == 0) && (this.p15 == 0)) && (this.p14 == 0))
         {
-            ((SpriteRenderer) this.buttons[0x18].GetComponent(typeof(SpriteRenderer))).sprite = null;
-            Vector3 position = this.buttons[0x19].transform.position;
+            ((SpriteRenderer) this.buttons[24].GetComponent(typeof(SpriteRenderer))).sprite = null;
+            Vector3 position = this.buttons[25].transform.position;
             position.x = this.buttons[4].transform.position.x;
-            this.buttons[0x19].transform.position = position;
+            this.buttons[25].transform.position = position;
         }
         // Times always show all four digits, leading zeros included, and are never re-centred. Each
         // level's ones digit goes to the last of its four slots and the thousands to the first.
@@ -258,34 +258,34 @@ public class PlayScript : MonoBehaviour
         this.t2 = (PlayerPrefs.GetInt("easyBT") - Mathf.FloorToInt(PlayerPrefs.GetInt("easyBT") / 100) * 100 - this.t1) / 10;
         this.t3 = (PlayerPrefs.GetInt("easyBT") - Mathf.FloorToInt(PlayerPrefs.GetInt("easyBT") / 1000) * 1000 - this.t1 - this.t2) / 100;
         this.t4 = (PlayerPrefs.GetInt("easyBT") - Mathf.FloorToInt(PlayerPrefs.GetInt("easyBT") / 10000) * 10000 - this.t1 - this.t2 - this.t3) / 1000;
-        ((SpriteRenderer) this.buttons[0x1d].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.t1];
-        ((SpriteRenderer) this.buttons[0x1c].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.t2];
-        ((SpriteRenderer) this.buttons[0x1b].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.t3];
-        ((SpriteRenderer) this.buttons[0x1a].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.t4];
+        ((SpriteRenderer) this.buttons[29].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.t1];
+        ((SpriteRenderer) this.buttons[28].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.t2];
+        ((SpriteRenderer) this.buttons[27].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.t3];
+        ((SpriteRenderer) this.buttons[26].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.t4];
         this.t5 = PlayerPrefs.GetInt("normalBT") - Mathf.FloorToInt(PlayerPrefs.GetInt("normalBT") / 10) * 10;
         this.t6 = (PlayerPrefs.GetInt("normalBT") - Mathf.FloorToInt(PlayerPrefs.GetInt("normalBT") / 100) * 100 - this.t5) / 10;
         this.t7 = (PlayerPrefs.GetInt("normalBT") - Mathf.FloorToInt(PlayerPrefs.GetInt("normalBT") / 1000) * 1000 - this.t5 - this.t6) / 100;
         this.t8 = (PlayerPrefs.GetInt("normalBT") - Mathf.FloorToInt(PlayerPrefs.GetInt("normalBT") / 10000) * 10000 - this.t5 - this.t6 - this.t7) / 1000;
-        ((SpriteRenderer) this.buttons[0x21].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.t5];
-        ((SpriteRenderer) this.buttons[0x20].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.t6];
-        ((SpriteRenderer) this.buttons[0x1f].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.t7];
+        ((SpriteRenderer) this.buttons[33].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.t5];
+        ((SpriteRenderer) this.buttons[32].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.t6];
+        ((SpriteRenderer) this.buttons[31].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.t7];
         ((SpriteRenderer) this.buttons[30].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.t8];
         this.t9 = PlayerPrefs.GetInt("hardBT") - Mathf.FloorToInt(PlayerPrefs.GetInt("hardBT") / 10) * 10;
         this.t10 = (PlayerPrefs.GetInt("hardBT") - Mathf.FloorToInt(PlayerPrefs.GetInt("hardBT") / 100) * 100 - this.t9) / 10;
         this.t11 = (PlayerPrefs.GetInt("hardBT") - Mathf.FloorToInt(PlayerPrefs.GetInt("hardBT") / 1000) * 1000 - this.t9 - this.t10) / 100;
         this.t12 = (PlayerPrefs.GetInt("hardBT") - Mathf.FloorToInt(PlayerPrefs.GetInt("hardBT") / 10000) * 10000 - this.t9 - this.t10 - this.t11) / 1000;
-        ((SpriteRenderer) this.buttons[0x25].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.t9];
-        ((SpriteRenderer) this.buttons[0x24].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.t10];
-        ((SpriteRenderer) this.buttons[0x23].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.t11];
-        ((SpriteRenderer) this.buttons[0x22].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.t12];
+        ((SpriteRenderer) this.buttons[37].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.t9];
+        ((SpriteRenderer) this.buttons[36].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.t10];
+        ((SpriteRenderer) this.buttons[35].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.t11];
+        ((SpriteRenderer) this.buttons[34].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.t12];
         this.t13 = PlayerPrefs.GetInt("extraHardBT") - Mathf.FloorToInt(PlayerPrefs.GetInt("extraHardBT") / 10) * 10;
         this.t14 = (PlayerPrefs.GetInt("extraHardBT") - Mathf.FloorToInt(PlayerPrefs.GetInt("extraHardBT") / 100) * 100 - this.t13) / 10;
         this.t15 = (PlayerPrefs.GetInt("extraHardBT") - Mathf.FloorToInt(PlayerPrefs.GetInt("extraHardBT") / 1000) * 1000 - this.t13 - this.t14) / 100;
         this.t16 = (PlayerPrefs.GetInt("extraHardBT") - Mathf.FloorToInt(PlayerPrefs.GetInt("extraHardBT") / 10000) * 10000 - this.t13 - this.t14 - this.t15) / 1000;
-        ((SpriteRenderer) this.buttons[0x29].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.t13];
+        ((SpriteRenderer) this.buttons[41].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.t13];
         ((SpriteRenderer) this.buttons[40].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.t14];
-        ((SpriteRenderer) this.buttons[0x27].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.t15];
-        ((SpriteRenderer) this.buttons[0x26].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.t16];
+        ((SpriteRenderer) this.buttons[39].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.t15];
+        ((SpriteRenderer) this.buttons[38].GetComponent(typeof(SpriteRenderer))).sprite = this.sprs[this.t16];
         // Escape is read with GetKey and is not gated by acceptsPress. Setting stage to 0 is what
         // triggers the exit branch further down in this same frame.
         if ((((this.buttons[0].tag == "Released") && this.acceptsPress) || Input.GetKey(KeyCode.Escape)))
