@@ -104,8 +104,6 @@ public class ControlsScript : MonoBehaviour
             // alone would have no effect.
             Rect pixelInset = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
             pixelInset.width = Screen.width * 0.2f;
-            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
-            pixelInset = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
             pixelInset.height = Screen.height * 0.22f;
             ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
             // Band 0 uses x of -5.75, -3.25 and 5.75 for areas 0, 1 and 2. Each band further out
@@ -221,8 +219,6 @@ public class ControlsScript : MonoBehaviour
         {
             Rect pixelInset = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
             pixelInset.width = Screen.width * 0.46f;
-            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
-            pixelInset = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
             pixelInset.height = Screen.height * 0.18f;
             ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
         }
@@ -230,8 +226,6 @@ public class ControlsScript : MonoBehaviour
         {
             Rect pixelInset = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
             pixelInset.width = Screen.width * 0.25f;
-            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
-            pixelInset = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
             pixelInset.height = Screen.height * 0.52f;
             ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
         }
@@ -239,8 +233,6 @@ public class ControlsScript : MonoBehaviour
         {
             Rect pixelInset = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
             pixelInset.width = Screen.width * 0.16f;
-            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
-            pixelInset = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
             pixelInset.height = Screen.height * 0.14f;
             ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
         }
@@ -249,8 +241,6 @@ public class ControlsScript : MonoBehaviour
         {
             Rect pixelInset = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
             pixelInset.width = Screen.width * 0.5f;
-            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
-            pixelInset = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
             pixelInset.height = Screen.height * 0.165f;
             ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
         }
@@ -260,8 +250,6 @@ public class ControlsScript : MonoBehaviour
         {
             Rect pixelInset = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
             pixelInset.width = Screen.width * 0.44f;
-            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
-            pixelInset = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
             pixelInset.height = Screen.height * 0.1f;
             ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
         }
@@ -269,8 +257,6 @@ public class ControlsScript : MonoBehaviour
         {
             Rect pixelInset = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
             pixelInset.width = Screen.width * 0.27f;
-            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
-            pixelInset = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
             pixelInset.height = Screen.height * 0.18f;
             ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
         }
@@ -278,8 +264,6 @@ public class ControlsScript : MonoBehaviour
         {
             Rect pixelInset = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
             pixelInset.width = Screen.width * 0.25f;
-            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
-            pixelInset = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
             pixelInset.height = Screen.height * 0.26f;
             ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
         }
@@ -287,8 +271,6 @@ public class ControlsScript : MonoBehaviour
         {
             Rect pixelInset = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
             pixelInset.width = Screen.width * 0.2f;
-            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
-            pixelInset = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
             pixelInset.height = Screen.height * 0.2f;
             ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
         }
@@ -297,8 +279,6 @@ public class ControlsScript : MonoBehaviour
         {
             Rect pixelInset = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
             pixelInset.width = Screen.width * 0.14f;
-            ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
-            pixelInset = ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset;
             pixelInset.height = Screen.height * 0.2f;
             ((GUITexture) this.GetComponent(typeof(GUITexture))).pixelInset = pixelInset;
         }
